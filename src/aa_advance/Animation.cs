@@ -1,0 +1,56 @@
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Audio;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.GamerServices;
+using Microsoft.Xna.Framework.Graphics;
+using Microsoft.Xna.Framework.Input;
+namespace aa_advance
+{
+    class Animation : GameScreen
+    {
+        public int numberOfIndex;
+        public int delay;
+        public int x;
+        public int y;
+        public int startIndex;
+        public int endIndex;
+        int maxDelay;
+
+        int marBleType;
+        
+        public Animation(int x, int y, int startIndex, int endIndex, int MaxDelay = 5)
+        {
+            this.startIndex = startIndex;
+            this.endIndex = endIndex;
+            this.x = x;
+            this.y = y;
+            maxDelay = MaxDelay;
+           
+        }
+
+        public void  Draw(SpriteBatch spriteBatch)
+        {
+
+           
+        }
+
+        public  void Update(int index)
+        {
+
+            if (delay < 1)
+            {
+                delay++;
+                return;
+            }
+
+            delay = 0;
+            if (startIndex < endIndex)
+            {
+
+                startIndex++;
+            }
+
+
+        }
+    }
+}
