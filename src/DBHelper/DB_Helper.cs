@@ -3,9 +3,6 @@ using Android.App;
 using SQLite;
 using System.Collections.ObjectModel;
 using System.Collections.Generic;
-using Android.Graphics;
-using Android.Text;
-using Android.Text.Method;
 
 namespace DBHelper
 {

@@ -11,8 +11,6 @@ using Environment = System.Environment;
 using Android.Gms.Ads.Reward;
 using Android.Widget;
 using Android.Content;
-using Android.Content.Res;
-using Android.Graphics.Drawables;
 
 namespace aa_advance
 {
@@ -103,7 +101,7 @@ namespace aa_advance
             ad.AdUnitId = bottomBannerID;
 
             //This AdRequest can be used to target real devices and the emulator
-            var adRequest = new AdRequest.Builder().AddTestDevice(test_device_id).Build();
+            var adRequest = new Android.Gms.Ads.AdRequest.Builder().AddTestDevice(test_device_id).Build();
 
             //Load the Ad with your request.          
             ad.LoadAd(adRequest);
@@ -126,7 +124,7 @@ namespace aa_advance
             adTop.AdUnitId = topBannerID;
 
             //This AdRequest can be used to target real devices and the emulator
-            adRequest = new AdRequest.Builder().AddTestDevice(test_device_id).Build();
+            adRequest = new Android.Gms.Ads.AdRequest.Builder().AddTestDevice(test_device_id).Build();
 
             //Load the Ad with your request.          
             adTop.LoadAd(adRequest);

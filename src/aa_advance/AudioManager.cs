@@ -4,7 +4,6 @@ using Microsoft.Xna.Framework.Content;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Media;
 using System.Collections.Generic;
-using Microsoft.Xna.Framework.GamerServices;
 using System;
 #if WINDOWS_PHONE
 using System.Windows;
@@ -290,5 +289,12 @@ namespace aa_advance
 
     }
 
-
+    /// <summary>
+    /// Slots of MainPage.settingArray that AudioManager reads: 0 is sound, 1 is music.
+    /// </summary>
+    public enum SoundType
+    {
+        Sound,
+        Music
+    }
 }

@@ -16,16 +16,16 @@ namespace aa_advance
 
         private int[,] SD0 = new int[,] { { 0, 550, 0, -8, 5, 0 } };
         private int[,] SD1101 = new int[,] { { 0, 220, 0, -8, 5, 90 } };
-        private int[,] Pin9 = new int[,] { { 0, 250 }, { 0, 270 }, { 0, 290 }, { 0, 310 }, { 0, 330 } };
+        private static int[,] Pin9 = new int[,] { { 0, 250 }, { 0, 270 }, { 0, 290 }, { 0, 310 }, { 0, 330 } };
         private int[,] Pin17 = new int[,] { { 0, 30 } };
         /// <summary>
         /// Three columns per row, unlike the two-column Pin tables. The third column alternates
         /// between 140 and 180 as the second steps by 90. Pin18 does the same with 110 and 180
         /// while stepping by 45.
         /// </summary>
-        private int[,] Pin0101 = new int[,] { { 0, 0, 140 }, { 0, 90, 180 }, { 0, 180, 140 }, { 0, 270, 180 } };
-        private int[,] Pin0103 = new int[,] { { 0, 15 }, { 0, 30 }, { 0, 60 }, { 0, 110 }, { 0, 135 }, { 0, 180 }, { 0, 270 } };
-        private int[,] Pin0107 = new int[,] { { 0, 30 }, { 0, 120 }, { 0, 210 }, { 0, 300 } };
+        private static int[,] Pin0101 = new int[,] { { 0, 0, 140 }, { 0, 90, 180 }, { 0, 180, 140 }, { 0, 270, 180 } };
+        private static int[,] Pin0103 = new int[,] { { 0, 15 }, { 0, 30 }, { 0, 60 }, { 0, 110 }, { 0, 135 }, { 0, 180 }, { 0, 270 } };
+        private static int[,] Pin0107 = new int[,] { { 0, 30 }, { 0, 120 }, { 0, 210 }, { 0, 300 } };
         private int[,] Pin0606 = new int[,] { { 0, 90 }, { 0, 270 }, { 1, 0 }, { 1, 180 }, { 2, 0 }, { 2, 180 } };
         private int[,] Pin00607 = new int[,] { { 0, 130 }, { 0, 310 }, { 0, 205 }, { 0, 25 }, { 1, 0 }, { 1, 180 }, { 2, 0 }, { 2, 180 } };
         /// <summary>
@@ -34,8 +34,8 @@ namespace aa_advance
         /// </summary>
         private int[,] Pin0607 = new int[,] { { 0, 130 }, { 0, 310 }, { 0, 205 }, { 0, 25 }, { 1, 0 }, { 1, 180 }, { 2, 0 }, { 2, 180 } };
         private int[,] Pin0608 = new int[,] { { 0, 130 }, { 0, 310 }, { 0, 205 }, { 0, 25 }, { 1, 180 }, { 2, 180 } };
-        private int[,] Pin18 = new int[,] { { 0, 0, 110 }, { 0, 45, 180 }, { 0, 90, 110 }, { 0, 135, 180 }, { 0, 180, 110 }, { 0, 225, 180 }, { 0, 270, 110 }, { 0, 315, 180 } };
-        private int[,] Pin20 = new int[,] { { 0, 90, 100 }, { 0, 0, 200 }, { 0, 180, 100 }, { 0, 270, 200 } };
+        private static int[,] Pin18 = new int[,] { { 0, 0, 110 }, { 0, 45, 180 }, { 0, 90, 110 }, { 0, 135, 180 }, { 0, 180, 110 }, { 0, 225, 180 }, { 0, 270, 110 }, { 0, 315, 180 } };
+        private static int[,] Pin20 = new int[,] { { 0, 90, 100 }, { 0, 0, 200 }, { 0, 180, 100 }, { 0, 270, 200 } };
         /// <summary>
         /// Rows here are nine wide. Port0104, Port0108, Port0121, Port0129 and Port0130 rows are
         /// six wide, and Port0109 is seven, so width differs between Port tables.
@@ -45,7 +45,7 @@ namespace aa_advance
         /// SD50 and SD51 hold identical rows. So do SD14, SD15 and SD16, and likewise SD11 and
         /// SD12.
         /// </summary>
-        private int[,] SD50 = new int[,] { { 0, 550, 8, 5, 0 } };
+        private static int[,] SD50 = new int[,] { { 0, 550, 8, 5, 0 } };
         private int[,] SD51 = new int[,] { { 0, 550, 8, 5, 0 } };
         /// <summary>
         /// The first column runs 0 to 3 here, and CB0128 has four rows. Every shown SD table with a
@@ -65,9 +65,9 @@ namespace aa_advance
         /// <summary>
         /// In every five-column SD table the last value is 0, 90, 180 or 270.
         /// </summary>
-        private int[,] SD1 = new int[,] { { 0, 400, 15, 8, 0 } };
-        private int[,] SD2 = new int[,] { { 0, 400, 10, 5, 0 } };
-        private int[,] SD3 = new int[,] { { 0, 180, 10, 5, 0 }, { 0, 180, 10, 4, 90 }, { 0, 180, 10, 2, 180 }, { 0, 180, 10, 1, 270 } };
+        private static int[,] SD1 = new int[,] { { 0, 400, 15, 8, 0 } };
+        private static int[,] SD2 = new int[,] { { 0, 400, 10, 5, 0 } };
+        private static int[,] SD3 = new int[,] { { 0, 180, 10, 5, 0 }, { 0, 180, 10, 4, 90 }, { 0, 180, 10, 2, 180 }, { 0, 180, 10, 1, 270 } };
         private int[,] SD0171 = new int[,] { 
             { 0, 180, 10, 5, 0 }, 
             { 1, 180, 10, 5, 180 }, 
@@ -76,34 +76,34 @@ namespace aa_advance
             { 0, 180, 10, 1, 270 }
         };
 
-        private int[,] SD0942 = new int[,] { { 0, 220, 10, 2, 90 }, { 0, 220, 10, 1, 270 }, { 1, 220, 10, 5, 90 }, { 1, 220, 10, 5, 270 } };
+        private static int[,] SD0942 = new int[,] { { 0, 220, 10, 2, 90 }, { 0, 220, 10, 1, 270 }, { 1, 220, 10, 5, 90 }, { 1, 220, 10, 5, 270 } };
         private int[,] SD0739 = new int[,] { { 0, 150, 10, 5, 0 }, { 1, 150, 10, 5, 180 } };
         private int[,] SD4 = new int[,] { { 0, 350, 10, 6, 0 }, { 0, 180, 10, 4, 90 }, { 0, 180, 10, 2, 180 } };
-        private int[,] SD5 = new int[,] { { 0, 400, 10, 6, 0 } };
-        private int[,] SD6 = new int[,] { { 0, 400, 12, 8, 0 } };
-        private int[,] SD7 = new int[,] { { 0, 170, 8, 10, 0 }, { 1, 170, 8, 8, 180 } };
+        private static int[,] SD5 = new int[,] { { 0, 400, 10, 6, 0 } };
+        private static int[,] SD6 = new int[,] { { 0, 400, 12, 8, 0 } };
+        private static int[,] SD7 = new int[,] { { 0, 170, 8, 10, 0 }, { 1, 170, 8, 8, 180 } };
         private int[,] SD8 = new int[,] { { 0, 200, 10, 2, 0 }, { 0, 200, 10, 2, 90 }, { 0, 200, 10, 2, 180 }, { 0, 200, 10, 5, 270 } };
-        private int[,] SD9 = new int[,] { { 0, 400, 10, 20, 0 } };
-        private int[,] SD0410 = new int[,] { { 0, 400, 10, 10, 0 } };
+        private static int[,] SD9 = new int[,] { { 0, 400, 10, 20, 0 } };
+        private static int[,] SD0410 = new int[,] { { 0, 400, 10, 10, 0 } };
         private int[,] SD10 = new int[,] { { 0, 400, 10, 7, 0 } };
-        private int[,] SD11 = new int[,] { { 0, 170, 8, 5, 0 }, { 1, 170, 8, 10, 180 } };
+        private static int[,] SD11 = new int[,] { { 0, 170, 8, 5, 0 }, { 1, 170, 8, 10, 180 } };
         private int[,] SD0445 = new int[,] { { 0, 200, 8, 4, 0 }, { 1, 200, 8, 8, 180 } };
-        private int[,] SD12 = new int[,] { { 0, 170, 8, 5, 0 }, { 1, 170, 8, 10, 180 } };
-        private int[,] SD13 = new int[,] { { 0, 250, 1, 5, 0 }, { 1, 250, 1, 6, 180 } };
-        private int[,] SD14 = new int[,] { { 0, 400, 10, 8, 0 } };
-        private int[,] SD15 = new int[,] { { 0, 400, 10, 8, 0 } };
-        private int[,] SD16 = new int[,] { { 0, 400, 10, 8, 0 } };
+        private static int[,] SD12 = new int[,] { { 0, 170, 8, 5, 0 }, { 1, 170, 8, 10, 180 } };
+        private static int[,] SD13 = new int[,] { { 0, 250, 1, 5, 0 }, { 1, 250, 1, 6, 180 } };
+        private static int[,] SD14 = new int[,] { { 0, 400, 10, 8, 0 } };
+        private static int[,] SD15 = new int[,] { { 0, 400, 10, 8, 0 } };
+        private static int[,] SD16 = new int[,] { { 0, 400, 10, 8, 0 } };
         private int[,] SD17 = new int[,] { { 0, 100, 0, 0, 0 }, { 1, 200, 10, 10, 0 } };
-        private int[,] SD18 = new int[,] { { 0, 400, 10, 12, 0 } };
-        private int[,] SD19 = new int[,] { { 0, 170, 8, 5, 0 }, { 1, 170, 8, 6, 180 } };
-        private int[,] SD20 = new int[,] { { 0, 400, 10, 18, 0 } };
+        private static int[,] SD18 = new int[,] { { 0, 400, 10, 12, 0 } };
+        private static int[,] SD19 = new int[,] { { 0, 170, 8, 5, 0 }, { 1, 170, 8, 6, 180 } };
+        private static int[,] SD20 = new int[,] { { 0, 400, 10, 18, 0 } };
         /// <summary>
         /// Every CB row has seven columns. The first two repeat WheelPosition pairs (240, 270 is
         /// row 0), though not all of them: CB0172's 40, 400 is not listed there. Off-centre rows
         /// mirror about x 240, so 120 and 360 in CB0606 or 40 and 440 in CB0172 add to 480. The
         /// fifth column holds negative, positive and zero values.
         /// </summary>
-        private int[,] CB0101 = new int[,] { { 240, 270, 50, 160, -5, 4, 1 } };
+        private static int[,] CB0101 = new int[,] { { 240, 270, 50, 160, -5, 4, 1 } };
         private int[,] CB0601 = new int[,] { { 240, 270, 50, 200, -5, 4, 6 }, { 240, 510, 0, 200, -5, 1, 6 } };
         private int[,] CB0602 = new int[,] { { 240, 400, 50, 120, -5, 2, 1 }, { 240, 600, 0, 120, -5, 1, 1 } };
         private int[,] CB0603 = new int[,] { { 240, 400, 50, 160, -5, 2, 1 }, { 240, 560, 0, 160, -5, 1, 1 } };
@@ -115,76 +115,76 @@ namespace aa_advance
         private int[,] SD0604 = new int[,] { { 0, 300, 10, 2, 0 }, { 0, 300, 10, 2, 180 } };
         private int[,] SD0605 = new int[,] { { 0, 220, 5, 2, 90 }, { 0, 220, 5, 2, 270 } };
 
-        private int[,] CB0152 = new int[,] { { 240, 270, 50, 160, 13, 6, 1 } };
+        private static int[,] CB0152 = new int[,] { { 240, 270, 50, 160, 13, 6, 1 } };
 
-        private int[,] CB0103 = new int[,] { { 240, 270, 50, 160, -7, 0, 1 } };
-        private int[,] CB0153 = new int[,] { { 240, 270, 50, 160, -12, 0, 1 } };
-        private int[,] Port0104 = new int[,] { { 0, 0, 250, 0, 270, 220 } };
-        private int[,] CB0105 = new int[,] { { 240, 400, 50, 120, -5, 2, 1 } };
+        private static int[,] CB0103 = new int[,] { { 240, 270, 50, 160, -7, 0, 1 } };
+        private static int[,] CB0153 = new int[,] { { 240, 270, 50, 160, -12, 0, 1 } };
+        private static int[,] Port0104 = new int[,] { { 0, 0, 250, 0, 270, 220 } };
+        private static int[,] CB0105 = new int[,] { { 240, 400, 50, 120, -5, 2, 1 } };
         /// <summary>
         /// Same as CB0105 except the fifth column, -5 there and 15 here. CB0103 and CB0153, CB0106
         /// and CB0156, and CB0108 and CB0158 differ in that one column in the same way.
         /// </summary>
-        private int[,] CB0155 = new int[,] { { 240, 400, 50, 120, 15, 2, 1 } };
-        private int[,] CB0106 = new int[,] { { 240, 400, 50, 150, 10, 2, 1 } };
-        private int[,] CB0156 = new int[,] { { 240, 400, 50, 150, 15, 2, 1 } };
-        private int[,] CB0108 = new int[,] { { 240, 400, 50, 100, 10, 2, 1 } };
-        private int[,] CB0158 = new int[,] { { 240, 400, 50, 100, 15, 2, 1 } };
-        private int[,] CB0159 = new int[,] { { 240, 400, 50, 150, 15, 0, 1 } };
-        private int[,] CB0109 = new int[,] { { 240, 400, 50, 120, 7, 0, 1 } };
-        private int[,] SD0108 = new int[,] { { 0, 320, 5, 3, 0 }, { 0, 320, 5, 3, 180 } };
-        private int[,] SD0109 = new int[,] { { 0, 320, 5, 3, 0 }, { 0, 210, 5, 3, 90 }, { 0, 320, 5, 3, 180 }, { 0, 320, 0, 0, 0 } };
+        private static int[,] CB0155 = new int[,] { { 240, 400, 50, 120, 15, 2, 1 } };
+        private static int[,] CB0106 = new int[,] { { 240, 400, 50, 150, 10, 2, 1 } };
+        private static int[,] CB0156 = new int[,] { { 240, 400, 50, 150, 15, 2, 1 } };
+        private static int[,] CB0108 = new int[,] { { 240, 400, 50, 100, 10, 2, 1 } };
+        private static int[,] CB0158 = new int[,] { { 240, 400, 50, 100, 15, 2, 1 } };
+        private static int[,] CB0159 = new int[,] { { 240, 400, 50, 150, 15, 0, 1 } };
+        private static int[,] CB0109 = new int[,] { { 240, 400, 50, 120, 7, 0, 1 } };
+        private static int[,] SD0108 = new int[,] { { 0, 320, 5, 3, 0 }, { 0, 320, 5, 3, 180 } };
+        private static int[,] SD0109 = new int[,] { { 0, 320, 5, 3, 0 }, { 0, 210, 5, 3, 90 }, { 0, 320, 5, 3, 180 }, { 0, 320, 0, 0, 0 } };
         private int[,] SD0603 = new int[,] { { 0, 320, 5, 3, 0 }, { 1, 320, 5, 0, 0 } };
-        private int[,] SD0110 = new int[,] { { 0, 320, 5, 3, 0 }, { 0, 210, 5, 3, 90 }, { 0, 320, 5, 3, 180 }, { 0, 210, 5, 3, 270 } };
+        private static int[,] SD0110 = new int[,] { { 0, 320, 5, 3, 0 }, { 0, 210, 5, 3, 90 }, { 0, 320, 5, 3, 180 }, { 0, 210, 5, 3, 270 } };
         private int[,] SD0695 = new int[,] { { 0, 320, 5, 3, 0 }, { 0, 210, 5, 3, 90 }, { 0, 320, 5, 3, 180 }, { 0, 210, 5, 3, 270 }, { 1, 210, 5, 3, 270 } };
-        private int[,] SD0111 = new int[,] { { 0, 320, 5, 5, 0 }, { 0, 210, 5, 3, 90 }, { 0, 320, 5, 5, 180 }, { 0, 210, 5, 3, 270 } };
-        private int[,] Port0108 = new int[,] { { 0, 0, 180, 0, 270, 200 }, { 0, 180, 180, 0, 90, 200 } };
+        private static int[,] SD0111 = new int[,] { { 0, 320, 5, 5, 0 }, { 0, 210, 5, 3, 90 }, { 0, 320, 5, 5, 180 }, { 0, 210, 5, 3, 270 } };
+        private static int[,] Port0108 = new int[,] { { 0, 0, 180, 0, 270, 200 }, { 0, 180, 180, 0, 90, 200 } };
         /// <summary>
         /// Seven columns, one more than Port0108 above, so the extra value sits at index 6.
         /// </summary>
         private int[,] Port0109 = new int[,] { { 0, 0, 0, 180, 270, 220, 5 } };
 
-        private int[,] CB0102 = new int[,] { { 240, 270, 50, 160, 8, 6, 1 } };
-        private int[,] SD0102 = new int[,] { { 0, 400, 7, 8, 0 } };
+        private static int[,] CB0102 = new int[,] { { 240, 270, 50, 160, 8, 6, 1 } };
+        private static int[,] SD0102 = new int[,] { { 0, 400, 7, 8, 0 } };
 
-        private int[,] SD0101 = new int[,] { { 0, 400, 4, 8, 0 } };
-        private int[,] SD0103 = new int[,] { { 0, 400, 10, 10, 0 } };
-        private int[,] SD0105 = new int[,] { { 0, 300, 10, 5, 0 }, { 0, 300, 10, 5, 180 } };
-        private int[,] SD0106 = new int[,] { { 0, 300, 10, 8, 0 }, { 0, 300, 10, 8, 180 } };
-        private int[,] SD0107 = new int[,] { { 0, 300, 10, 6, 0 }, { 0, 300, 10, 6, 180 } };
-        private int[,] SD0112 = new int[,] { { 0, 320, 5, 5, 0 }, { 1, 320, 5, 5, 180 } };
+        private static int[,] SD0101 = new int[,] { { 0, 400, 4, 8, 0 } };
+        private static int[,] SD0103 = new int[,] { { 0, 400, 10, 10, 0 } };
+        private static int[,] SD0105 = new int[,] { { 0, 300, 10, 5, 0 }, { 0, 300, 10, 5, 180 } };
+        private static int[,] SD0106 = new int[,] { { 0, 300, 10, 8, 0 }, { 0, 300, 10, 8, 180 } };
+        private static int[,] SD0107 = new int[,] { { 0, 300, 10, 6, 0 }, { 0, 300, 10, 6, 180 } };
+        private static int[,] SD0112 = new int[,] { { 0, 320, 5, 5, 0 }, { 1, 320, 5, 5, 180 } };
         private int[,] SDEQ = new int[,] { { 0, 220, 5, 3, 0 }, { 1, 220, 5, 3, 90 }, { 0, 220, 5, 3, 180 }, { 1, 220, 5, 3, 270 } };
         private int[,] SD0113 = new int[,] { { 0, 210, 5, 6, 0 }, { 1, 210, 5, 6, 180 } };
         private int[,] SD0114 = new int[,] { { 0, 210, 5, 3, 0 }, { 1, 210, 5, 3, 90 }, { 0, 210, 5, 3, 180 }, { 1, 210, 5, 3, 270 } };
-        private int[,] SD0116 = new int[,] { { 0, 200, 5, 14, 0 }, { 1, 200, 5, 14, 0 } };
-        private int[,] SD0117 = new int[,] { { 0, 200, 5, 15, 270 }, { 1, 200, 5, 15, 90 } };
-        private int[,] SD0118 = new int[,] { { 0, 220, 5, 15, 0 }, { 1, 220, 5, 15, 180 } };
-        private int[,] SD0119 = new int[,] { { 0, 220, 5, 16, 0 }, { 1, 220, 5, 16, 180 }, { 2, 220, 5, 16, 90 }, { 3, 220, 5, 16, 270 } };
+        private static int[,] SD0116 = new int[,] { { 0, 200, 5, 14, 0 }, { 1, 200, 5, 14, 0 } };
+        private static int[,] SD0117 = new int[,] { { 0, 200, 5, 15, 270 }, { 1, 200, 5, 15, 90 } };
+        private static int[,] SD0118 = new int[,] { { 0, 220, 5, 15, 0 }, { 1, 220, 5, 15, 180 } };
+        private static int[,] SD0119 = new int[,] { { 0, 220, 5, 16, 0 }, { 1, 220, 5, 16, 180 }, { 2, 220, 5, 16, 90 }, { 3, 220, 5, 16, 270 } };
         private int[,] CB0120 = new int[,] { { 240, 160, 60, 120, -6, 4, 1 }, { 240, 640, 60, 120, 6, 4, 1 }, { 0, 400, 60, 120, -6, 4, 1 }, { 480, 400, 60, 120, 6, 4, 1 } };
         private int[,] SD0120 = new int[,] { { 0, 240, 5, 10, 0 }, { 1, 240, 5, 10, 180 }, { 2, 240, 5, 10, 90 }, { 3, 240, 5, 10, 270 } };
         private int[,] CB0170 = new int[,] { { 240, 160, 80, 120, -12, 4, 1 }, { 240, 640, 80, 120, 12, 4, 1 }, { 0, 400, 80, 120, -12, 4, 1 }, { 480, 400, 80, 120, 12, 4, 1 } };
-        private int[,] SD0121 = new int[,] { { 0, 220, 5, 16, 0 }, { 1, 220, 5, 16, 180 } };
+        private static int[,] SD0121 = new int[,] { { 0, 220, 5, 16, 0 }, { 1, 220, 5, 16, 180 } };
         private int[,] SD0122 = new int[,] { { 0, 220, 5, 30, 0 }, { 1, 220, 5, 30, 180 } };
         /// <summary>
         /// The first column numbers the rows 0 and 1 in order, and the second holds 0 and 180, half
         /// a turn apart. Port0129 and Port0130 follow the same layout.
         /// </summary>
-        private int[,] Port0121 = new int[,] { { 0, 0, 120, 2, 90, 170 }, { 1, 180, 120, 3, 270, 170 } };
-        private int[,] CB0129 = new int[,] { { 240, 150, 50, 70, -1, 0, 1 }, { 240, 650, 50, 70, 1, 0, 1 }, { 390, 400, 50, 70, -1, 0, 1 }, { 90, 400, 50, 70, 1, 0, 1 } };
+        private static int[,] Port0121 = new int[,] { { 0, 0, 120, 2, 90, 170 }, { 1, 180, 120, 3, 270, 170 } };
+        private static int[,] CB0129 = new int[,] { { 240, 150, 50, 70, -1, 0, 1 }, { 240, 650, 50, 70, 1, 0, 1 }, { 390, 400, 50, 70, -1, 0, 1 }, { 90, 400, 50, 70, 1, 0, 1 } };
         private int[,] CB0746 = new int[,] { { 240, 150, 50, 70, -2, 2, 1 }, { 240, 650, 50, 70, 2, 2, 1 }, { 390, 400, 50, 70, -12, 2, 1 }, { 90, 400, 50, 70, 12, 2, 1 } };
         private int[,] CB0446 = new int[,] { { 240, 150, 50, 120, -1, 0, 1 }, { 240, 650, 50, 120, 1, 0, 1 }, { 390, 400, 50, 120, -1, 0, 1 }, { 90, 400, 50, 120, 1, 0, 1 } };
-        private int[,] CB0131 = new int[,] { { 240, 150, 50, 70, -1, 0, 1 }, { 240, 650, 50, 70, 1, 0, 1 }, { 390, 400, 50, 70, -1, 0, 1 }, { 90, 400, 50, 70, 10, 0, 1 } };
-        private int[,] SD0129 = new int[,] { { 0, 250, 5, 12, 0 }, { 1, 250, 5, 12, 180 } };
-        private int[,] Port0129 = new int[,] { { 0, 0, 150, 2, 0, 200 }, { 1, 180, 150, 3, 180, 200 } };
-        private int[,] CB0130 = new int[,] { { 240, 150, 50, 70, -5, 0, 1 }, { 240, 650, 50, 70, 5, 0, 1 }, { 390, 400, 40, 65, -5, 0, 1 }, { 90, 400, 40, 65, 5, 0, 1 } };
-        private int[,] SD0130 = new int[,] { { 0, 250, 5, 16, 0 }, { 1, 250, 5, 18, 180 } };
-        private int[,] Port0130 = new int[,] { { 0, 0, 150, 2, 0, 250 }, { 1, 180, 150, 3, 180, 250 }, { 2, 0, 100, 3, 0, 250 }, { 3, 180, 100, 2, 180, 250 } };
-        private int[,] CB0151 = new int[,] { { 240, 270, 50, 160, 15, 4, 1 } };
+        private static int[,] CB0131 = new int[,] { { 240, 150, 50, 70, -1, 0, 1 }, { 240, 650, 50, 70, 1, 0, 1 }, { 390, 400, 50, 70, -1, 0, 1 }, { 90, 400, 50, 70, 10, 0, 1 } };
+        private static int[,] SD0129 = new int[,] { { 0, 250, 5, 12, 0 }, { 1, 250, 5, 12, 180 } };
+        private static int[,] Port0129 = new int[,] { { 0, 0, 150, 2, 0, 200 }, { 1, 180, 150, 3, 180, 200 } };
+        private static int[,] CB0130 = new int[,] { { 240, 150, 50, 70, -5, 0, 1 }, { 240, 650, 50, 70, 5, 0, 1 }, { 390, 400, 40, 65, -5, 0, 1 }, { 90, 400, 40, 65, 5, 0, 1 } };
+        private static int[,] SD0130 = new int[,] { { 0, 250, 5, 16, 0 }, { 1, 250, 5, 18, 180 } };
+        private static int[,] Port0130 = new int[,] { { 0, 0, 150, 2, 0, 250 }, { 1, 180, 150, 3, 180, 250 }, { 2, 0, 100, 3, 0, 250 }, { 3, 180, 100, 2, 180, 250 } };
+        private static int[,] CB0151 = new int[,] { { 240, 270, 50, 160, 15, 4, 1 } };
         /// <summary>
         /// Zero rows and zero columns: GetLength(0) is 0, so a loop over rows runs no times, while
         /// any index such as [0, 0] throws IndexOutOfRangeException.
         /// </summary>
-        private int[,] PinEmpty = new int[0, 0];
+        private static int[,] PinEmpty = new int[0, 0];
         /// <summary>
         /// The trailing numbers are row indices, so inserting a row shifts every later index. Rows
         /// 0 to 17 all sit at x 240. Rows 18 to 25 come in mirrored pairs at equal y whose x values
@@ -278,55 +278,55 @@ namespace aa_advance
         /// -7). CB0114, CB0162 and CB0164 are built the same way.
         /// </summary>
         private int[,] CB0112 = new int[,] { { 240, 400, 50, 130, 7, 4, 1 }, { 240, 400, 50, 100, -7, 4, 1 } };
-        private int[,] CB0162 = new int[,] { { 240, 400, 50, 150, 10, 4, 1 }, { 240, 400, 50, 120, -10, 4, 1 } };
+        private static int[,] CB0162 = new int[,] { { 240, 400, 50, 150, 10, 4, 1 }, { 240, 400, 50, 120, -10, 4, 1 } };
         private int[,] CB0114 = new int[,] { { 240, 400, 50, 120, 7, 4, 1 }, { 240, 400, 50, 120, -7, 4, 1 } };
-        private int[,] CB0164 = new int[,] { { 240, 400, 50, 150, 12, 4, 1 }, { 240, 400, 50, 150, -12, 4, 1 } };
-        private int[,] CB0116 = new int[,] { { 240, 190, 60, 95, -5, 0, 1 }, { 240, 520, 60, 95, -5, 0, 1 } };
-        private int[,] CB0166 = new int[,] { { 240, 190, 60, 120, -10, 2, 1 }, { 240, 520, 60, 120, -10, 2, 1 } };
-        private int[,] CB0118 = new int[,] { { 240, 180, 60, 100, -5, 0, 1 }, { 240, 620, 60, 100, -5, 0, 1 } };
-        private int[,] CB0168 = new int[,] { { 240, 180, 60, 100, -13, 0, 1 }, { 240, 620, 60, 100, 13, 0, 1 } };
+        private static int[,] CB0164 = new int[,] { { 240, 400, 50, 150, 12, 4, 1 }, { 240, 400, 50, 150, -12, 4, 1 } };
+        private static int[,] CB0116 = new int[,] { { 240, 190, 60, 95, -5, 0, 1 }, { 240, 520, 60, 95, -5, 0, 1 } };
+        private static int[,] CB0166 = new int[,] { { 240, 190, 60, 120, -10, 2, 1 }, { 240, 520, 60, 120, -10, 2, 1 } };
+        private static int[,] CB0118 = new int[,] { { 240, 180, 60, 100, -5, 0, 1 }, { 240, 620, 60, 100, -5, 0, 1 } };
+        private static int[,] CB0168 = new int[,] { { 240, 180, 60, 100, -13, 0, 1 }, { 240, 620, 60, 100, 13, 0, 1 } };
         /// <summary>
         /// The first row has zeros in its fourth to sixth columns and sits at y 110, away from the
         /// two centre rows at 240, 400. CB49, CB50 and CB51 reuse that same first row, and CB1151
         /// moves it to y 300 together with its second row.
         /// </summary>
         private int[,] CB0 = new int[,] { { 240, 110, 35, 0, 0, 0, 11 }, { 240, 400, 0, 220, 5, 8, 11 }, { 240, 400, 0, 220, -2, 8, 11 } };
-        private int[,] CB1 = new int[,] { { 240, 250, 70, 160, -10, 3, 1 } };
-        private int[,] CB2 = new int[,] { { 240, 250, 55, 175, -15, 3, 2 } };
-        private int[,] CB3 = new int[,] { { 240, 270, 70, 110, -10, 1, 1 } };
-        private int[,] CB0171 = new int[,] { { 240, 270, 70, 110, -15, 1, 1 }, { 240, 630, 50, 80, 5, 0, 1 } };
+        private static int[,] CB1 = new int[,] { { 240, 250, 70, 160, -10, 3, 1 } };
+        private static int[,] CB2 = new int[,] { { 240, 250, 55, 175, -15, 3, 2 } };
+        private static int[,] CB3 = new int[,] { { 240, 270, 70, 110, -10, 1, 1 } };
+        private static int[,] CB0171 = new int[,] { { 240, 270, 70, 110, -15, 1, 1 }, { 240, 630, 50, 80, 5, 0, 1 } };
         private int[,] CB4 = new int[,] { { 240, 270, 70, 110, -12, 1, 2 } };
-        private int[,] CB5 = new int[,] { { 240, 220, 50, 150, -10, 5, 4 } };
-        private int[,] CB6 = new int[,] { { 240, 270, 60, 200, -8, 8, 5 } };
-        private int[,] CB7 = new int[,] { { 240, 200, 60, 100, -20, 0, 1 }, { 240, 600, 60, 100, -3, 0, 1 } };
+        private static int[,] CB5 = new int[,] { { 240, 220, 50, 150, -10, 5, 4 } };
+        private static int[,] CB6 = new int[,] { { 240, 270, 60, 200, -8, 8, 5 } };
+        private static int[,] CB7 = new int[,] { { 240, 200, 60, 100, -20, 0, 1 }, { 240, 600, 60, 100, -3, 0, 1 } };
         private int[,] CB8 = new int[,] { { 240, 350, 60, 110, -5, 2, 5 } };
-        private int[,] CB9 = new int[,] { { 240, 280, 50, 220, -8, 1, 1 } };
+        private static int[,] CB9 = new int[,] { { 240, 280, 50, 220, -8, 1, 1 } };
         private int[,] CB10 = new int[,] { { 240, 280, 60, 220, -8, 2, 6 }, { 240, 500, 0, 220, -8, 2, 6 } };
-        private int[,] CB11 = new int[,] { { 240, 200, 70, 90, -1, 0, 1 }, { 240, 600, 70, 90, -15, 0, 1 } };
+        private static int[,] CB11 = new int[,] { { 240, 200, 70, 90, -1, 0, 1 }, { 240, 600, 70, 90, -15, 0, 1 } };
         private int[,] CB0445 = new int[,] { { 240, 200, 70, 150, -1, 0, 1 }, { 240, 600, 70, 150, -15, 0, 1 } };
-        private int[,] CB12 = new int[,] { { 240, 200, 70, 90, -1, 4, 1 }, { 240, 600, 70, 90, -15, 0, 1 } };
-        private int[,] CB13 = new int[,] { { 240, 150, 70, 90, -5, 2, 2 }, { 240, 650, 70, 90, -15, 2, 2 } };
-        private int[,] CB14 = new int[,] { { 240, 250, 70, 180, -10, 8, 2 } };
-        private int[,] CB15 = new int[,] { { 240, 250, 70, 180, 10, 8, 4 } };
-        private int[,] CB16 = new int[,] { { 240, 250, 70, 180, -8, 8, 7 } };
+        private static int[,] CB12 = new int[,] { { 240, 200, 70, 90, -1, 4, 1 }, { 240, 600, 70, 90, -15, 0, 1 } };
+        private static int[,] CB13 = new int[,] { { 240, 150, 70, 90, -5, 2, 2 }, { 240, 650, 70, 90, -15, 2, 2 } };
+        private static int[,] CB14 = new int[,] { { 240, 250, 70, 180, -10, 8, 2 } };
+        private static int[,] CB15 = new int[,] { { 240, 250, 70, 180, 10, 8, 4 } };
+        private static int[,] CB16 = new int[,] { { 240, 250, 70, 180, -8, 8, 7 } };
         private int[,] CB0801 = new int[,] { { 240, 220, 75, 100, -8, 0, 8 }, { 240, 420, 75, 100, 8, 0, 8 } };
         private int[,] CB0802 = new int[,] { { 240, 220, 100, 120, -8, 0, 8 }, { 240, 460, 100, 120, 8, 0, 8 } };
         private int[,] CB0803 = new int[,] { { 240, 200, 120, 140, -8, 0, 8 }, { 240, 480, 120, 140, 8, 0, 8 } };
-        private int[,] CB0119 = new int[,] { { 240, 180, 60, 100, -5, 0, 1 }, { 240, 620, 60, 100, -5, 0, 1 }, { 20, 400, 60, 100, -5, 0, 1 }, { 460, 400, 60, 100, -5, 0, 1 } };
-        private int[,] CB0121 = new int[,] { { 240, 180, 60, 100, 5, 0, 1 }, { 240, 620, 60, 100, 5, 0, 1 }, { 20, 400, 60, 100, 1, 0, 1 }, { 460, 400, 60, 100, 1, 0, 1 } };
-        private int[,] CB0169 = new int[,] { { 240, 180, 60, 100, -10, 0, 1 }, { 240, 620, 60, 100, -10, 0, 1 }, { 20, 400, 60, 100, -10, 0, 1 }, { 460, 400, 60, 100, -10, 0, 1 } };
+        private static int[,] CB0119 = new int[,] { { 240, 180, 60, 100, -5, 0, 1 }, { 240, 620, 60, 100, -5, 0, 1 }, { 20, 400, 60, 100, -5, 0, 1 }, { 460, 400, 60, 100, -5, 0, 1 } };
+        private static int[,] CB0121 = new int[,] { { 240, 180, 60, 100, 5, 0, 1 }, { 240, 620, 60, 100, 5, 0, 1 }, { 20, 400, 60, 100, 1, 0, 1 }, { 460, 400, 60, 100, 1, 0, 1 } };
+        private static int[,] CB0169 = new int[,] { { 240, 180, 60, 100, -10, 0, 1 }, { 240, 620, 60, 100, -10, 0, 1 }, { 20, 400, 60, 100, -10, 0, 1 }, { 460, 400, 60, 100, -10, 0, 1 } };
         private int[,] CB0172 = new int[,] { { 240, 200, 60, 100, -10, 0, 1 }, { 240, 600, 60, 100, -10, 0, 1 }, { 40, 400, 60, 100, -10, 0, 1 }, { 440, 400, 60, 100, -10, 0, 1 } };
         private int[,] CB000 = new int[,] { { 240, 250, 60, 80, -2, 0, 1 }, { 240, 600, 60, 80, -5, 0, 1 } };
-        private int[,] CB18 = new int[,] { { 240, 250, 70, 180, -8, 0, 9 } };
-        private int[,] CB19 = new int[,] { { 240, 200, 70, 90, -3, 4, 5 }, { 240, 600, 70, 90, -10, 2, 5 } };
-        private int[,] CB20 = new int[,] { { 240, 250, 70, 200, -8, 0, 9 } };
+        private static int[,] CB18 = new int[,] { { 240, 250, 70, 180, -8, 0, 9 } };
+        private static int[,] CB19 = new int[,] { { 240, 200, 70, 90, -3, 4, 5 }, { 240, 600, 70, 90, -10, 2, 5 } };
+        private static int[,] CB20 = new int[,] { { 240, 250, 70, 200, -8, 0, 9 } };
         private int[,] CB48 = new int[,] { { 240, 120, 40, 150, -8, 0, 6 }, { 240, 420, 0, 200, -1, 5, 6 } };
         private int[,] SD48 = new int[,] { { 0, 550, 10, 7, 0 } };
-        private int[,] CB49 = new int[,] { { 240, 110, 35, 0, 0, 0, 11 }, { 240, 400, 0, 120, 5, 8, 11 } };
-        private int[,] CB50 = new int[,] { { 240, 110, 35, 0, 0, 0, 11 }, { 240, 400, 0, 120, 5, 8, 11 }, { 240, 400, 0, 150, -2, 8, 11 } };
-        private int[,] CB1151 = new int[,] { { 240, 300, 35, 0, 0, 0, 11 }, { 240, 300, 0, 120, 5, 8, 11 } };
-        private int[,] SD49 = new int[,] { { 0, 550, 8, 5, 0 } };
-        private int[,] SD1151 = new int[,] { { 0, 300, 8, 5, 0 } };
+        private static int[,] CB49 = new int[,] { { 240, 110, 35, 0, 0, 0, 11 }, { 240, 400, 0, 120, 5, 8, 11 } };
+        private static int[,] CB50 = new int[,] { { 240, 110, 35, 0, 0, 0, 11 }, { 240, 400, 0, 120, 5, 8, 11 }, { 240, 400, 0, 150, -2, 8, 11 } };
+        private static int[,] CB1151 = new int[,] { { 240, 300, 35, 0, 0, 0, 11 }, { 240, 300, 0, 120, 5, 8, 11 } };
+        private static int[,] SD49 = new int[,] { { 0, 550, 8, 5, 0 } };
+        private static int[,] SD1151 = new int[,] { { 0, 300, 8, 5, 0 } };
         private int[,] CB0128 = new int[,] { { 240, 200, 60, 80, -2, 1, 1 }, { 240, 500, 60, 80, 2, 1, 1 }, { 390, 350, 60, 80, -2, 1, 1 }, { 90, 350, 60, 80, 2, 1, 1 } };
         private int[,] CB0447 = new int[,] { { 240, 200, 60, 100, -2, 1, 1 }, { 240, 500, 60, 100, 2, 1, 1 }, { 390, 350, 60, 100, -2, 1, 1 }, { 90, 350, 60, 100, 2, 1, 1 } };
         private int[,] CB51 = new int[,] { { 240, 110, 35, 0, 0, 0, 11 }, { 240, 400, 0, 220, 2, 8, 11 }, { 240, 400, 0, 220, -2, 8, 11 } };

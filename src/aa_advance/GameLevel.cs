@@ -3,7 +3,8 @@ namespace aa_advance
     internal partial class GameLevel
     {
         private static GameLevel Gamelevel;
-        private int GameTyp, AddPin;
+        private static int GameTyp;
+        private int AddPin;
         private Col StructCol;
 
         private int setPinCount, setPinSpeed, setOuterRadius, 

@@ -9,7 +9,7 @@ using Microsoft.Xna.Framework.Media;
 
 namespace aa_advance
 {
-    class GameLevel
+    partial class GameLevel
     {
         struct Col
         {

@@ -61,9 +61,9 @@ namespace aa_advance
 
             switch (ScreenManager.language)
             {
-                case ScreenManager.Language.EN:
+                case ScreenManager.Language.English:
                     break;
-                case ScreenManager.Language.JP:
+                case ScreenManager.Language.NonEnglish:
                     break;
                 default:
                     break;

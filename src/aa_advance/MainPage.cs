@@ -522,12 +522,12 @@ namespace aa_advance
                 if (isChallenge_Mode)
                 {
                     var objDBClass = new DatabaseHelperClass();
-                    long id = objDBClass.Insert(new tblStar(ChallengeGamePlay.levelNumber, true, 6));
+                    objDBClass.Insert(new tblStar(ChallengeGamePlay.levelNumber, true, 6));
                 }
                 else
                 {
                     var objDBClass = new DatabaseHelperClass();
-                    long id = objDBClass.Insert(new tblStar(GamePlay.levelNumber, true, GamePlay.Instance.ModeNumber));
+                    objDBClass.Insert(new tblStar(GamePlay.levelNumber, true, GamePlay.Instance.ModeNumber));
                 }
             }
             catch

@@ -15,6 +15,10 @@ namespace aa_advance
     /// Singleton pause box: two icons, resume and home, orbit the centre of the screen, and a tap
     /// is acted on during the next Update.
     /// </summary>
+    public enum massageState
+    {
+    }
+
     internal sealed class MessageBox : GameScreen
     {
         private readonly Texture2D[] Button = new Texture2D[2];

@@ -1,5 +1,4 @@
 using Android.Content.PM;
-using Android.Util;
 using Android.Views;
 using Microsoft.Xna.Framework.Graphics;
 using MyCamera;
