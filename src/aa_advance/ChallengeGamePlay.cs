@@ -729,7 +729,7 @@ namespace aa_advance
                 gesture = TouchPanel.ReadGesture();
                 if ((gesture.GestureType == GestureType.Tap) && !screenManager.isClickOnAdd())
                 {
-                    LaunchShoot(gesture.Position);
+                    LaunchShoot(screenManager._camera.ScreenToWorld(gesture.Position));
                 }
             }
         }
@@ -2015,7 +2015,7 @@ namespace aa_advance
         }
 
         /// <summary>
-        /// This rebuilds the whole level in the same frame that it sets the fail flag.
+        /// A shot that reaches the centre fails the level; the summary then retries it.
         /// </summary>
         private void UpdateAttachShootedPin7(int i)
         {
@@ -2024,7 +2024,6 @@ namespace aa_advance
                 if (VectorToRectangle(ListCenterBoard[i]._origin, _Pin.Width).Intersects(VectorToRectangle(ListCenterBoard[i].ListShootedDot[j].Posi, _Pin.Width)))
                 {
                     IsLevelFail = true;
-                    MyReInitialize();
                 }
             }
         }

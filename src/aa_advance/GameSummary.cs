@@ -265,11 +265,9 @@ namespace aa_advance
                                         // level number changed above is the one that gets set up.
                                         screenManager.swapScreen();
                                         ChallengeGamePlay.Instance.ReInitialize();
-                                        // This test reads GamePlay.levelNumber, not
-                                        // ChallengeGamePlay.levelNumber, while in challenge mode;
-                                        // settingArray[2] == 0 is also required before the
-                                        // feedback prompt is shown.
-                                        if (MainPage.settingArray[2] == 0 && GamePlay.levelNumber % 20 == 0)
+                                        // Every 20th challenge level asks for a review, until
+                                        // one was given (settingArray[2]).
+                                        if (MainPage.settingArray[2] == 0 && ChallengeGamePlay.levelNumber % 20 == 0)
                                         {
 
                                             FeedbackHelper.Default.Initialise(true);

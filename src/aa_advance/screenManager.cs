@@ -741,7 +741,7 @@ namespace aa_advance
 			{
 			}
 		}
-		private Camera2D _camera;
+		internal Camera2D _camera;
 
 		internal int device_width;
 		internal int device_height;
