@@ -117,5 +117,68 @@ namespace aa_advance.Tests
             Assert.Equal(before + 1, MainPage.LevelNumber[5]);
             Home();
         }
+
+        static void StartChallenge(int level)
+        {
+            OnGame(() =>
+            {
+                MainPage.isChallenge_Mode = true;
+                ChallengeGamePlay.levelNumber = level;
+                Manager.setCurrentScreen(ChallengeGamePlay.Instance);
+            });
+            WaitFor(() => Get<float>(ChallengeGamePlay.Instance, "WheelColor") == 1f, 15, "the intro");
+        }
+
+        [Fact]
+        public void J18_Challenge_rules_a_tap_picks_its_wheel_a_centre_shot_fails_and_every_20th_level_asks_for_a_review()
+        {
+            // Launch type 2: a tap on a wheel, through the letterboxed window, fires that wheel.
+            int[] codes = Get<int[]>(GameLevel.Instance, "ArrayLevel");
+            StartChallenge(Array.IndexOf(codes, 7039) + 1);
+            Assert.Equal(2, ChallengeGamePlay._LaunchType);
+            Func<int, int> shotsLeft = i => Of<IList>(Wheels[i], "ListDetails").Cast<object>().Sum(d => Of<int>(d, "NoPin"));
+            int first = shotsLeft(0), second = shotsLeft(1);
+            var centre = Of<Microsoft.Xna.Framework.Vector2>(Wheels[1], "_origin");
+            Tap(centre.X, centre.Y);
+            WaitFor(() => shotsLeft(1) == second - 1, 5, "a shot from the tapped wheel");
+            Assert.Equal(first, shotsLeft(0));
+
+            // Type 7: a shot that reaches the centre ends in the fail summary.
+            StartChallenge(7);
+            OnGame(() =>
+            {
+                var wheel = Wheels[0];
+                var dots = Of<IList>(wheel, "ListShootedDot");
+                object shot = Activator.CreateInstance(dots.GetType().GetGenericArguments()[0]);
+                Set(shot, "Posi", Of<Microsoft.Xna.Framework.Vector2>(wheel, "_origin"));
+                dots.Add(shot);
+            });
+            WaitFor(() => Screen is GameSummary, 5, "the fail summary");
+            Assert.False(GameSummary.isLevelComplete);
+            WaitFor(() => Screen is ChallengeGamePlay, 10, "the retry");
+
+            // The summary's next level asks for a review at level 20, not at 19, until one is given.
+            MainPage.settingArray[2] = 0;
+            foreach (int level in new[] { 18, 19 })
+            {
+                // Taps closer together would make a double tap.
+                Frames(30);
+                TakeOutput();
+                OnGame(() =>
+                {
+                    ChallengeGamePlay.levelNumber = level;
+                    Manager.setCurrentScreen(ChallengeGamePlay.Instance);
+                    MainPage.isGameSummaryPage = true;
+                    GameSummary.isLevelComplete = true;
+                    Manager.setCurrentScreen(GameSummary.Instance, true);
+                });
+                Tap(240, 400);
+                WaitFor(() => ChallengeGamePlay.levelNumber == level + 1, 5, "the next level");
+                Frames(4);
+                Assert.Equal(level + 1 == 20, TakeOutput().Contains("Dialog: Enjoying aa advance? Please rate it"));
+            }
+            Host.Answer(false);
+            Home();
+        }
     }
 }

@@ -32,6 +32,17 @@ namespace aa_advance.Tests
             });
         }
 
+        static bool ClickPlays()
+        {
+            bool playing = false;
+            OnGame(() =>
+            {
+                AudioManager.PlaySound("click");
+                playing = AudioManager.soundBank["click"].State == SoundState.Playing;
+            });
+            return playing;
+        }
+
         static string Setting(string column)
         {
             return (string)typeof(tblScore).GetProperty(column).GetValue(Rows<tblScore>("select * from tblScore")[0]);
@@ -124,13 +135,7 @@ namespace aa_advance.Tests
             WaitFor(() => MainPage.settingArray[0] == 1, 5, "sound off");
             Assert.Equal("1", Setting("Sound"));
             WaitFor(() => AudioManager.soundBank["click"].State != SoundState.Playing, 5, "the tap's click to end");
-            bool playing = true;
-            OnGame(() =>
-            {
-                AudioManager.PlaySound("click");
-                playing = AudioManager.soundBank["click"].State == SoundState.Playing;
-            });
-            Assert.False(playing);
+            Assert.False(ClickPlays());
 
             Tap(330, 730);
             WaitFor(() => MainPage.settingArray[1] == 1, 5, "music off");
@@ -148,12 +153,7 @@ namespace aa_advance.Tests
             Tap(170, 530);
             WaitFor(() => MainPage.settingArray[0] == 0, 5, "sound on");
             Assert.Equal("0", Setting("Sound"));
-            OnGame(() =>
-            {
-                AudioManager.PlaySound("click");
-                playing = AudioManager.soundBank["click"].State == SoundState.Playing;
-            });
-            Assert.True(playing);
+            Assert.True(ClickPlays());
             Tap(250, 530);
             WaitFor(() => MainPage.settingArray[1] == 0, 5, "music on");
             Assert.Equal("0", Setting("Music"));
