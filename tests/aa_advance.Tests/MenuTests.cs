@@ -63,6 +63,13 @@ namespace aa_advance.Tests
             Assert.True(MainPage.isChallenge_Mode);
             Assert.Equal(71, Get<int>(LevelPage.Instance, "noOfPages"));
             Assert.Equal(MainPage.LevelNumber[5], LevelPage.actualLevel);
+
+            // An open challenge level (5, second row) starts with its music.
+            Tap(240, 260);
+            WaitFor(() => Screen is ChallengeGamePlay, 5, "challenge level 5");
+            Assert.Equal(5, ChallengeGamePlay.levelNumber);
+            Assert.Equal(MediaState.Playing, MediaPlayer.State);
+            Home();
         }
 
         [Fact]
