@@ -8,6 +8,7 @@ using System;
 using System.Collections.Concurrent;
 using System.Reflection;
 using System.Runtime.InteropServices;
+using System.Threading;
 using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Microsoft.Xna.Framework.Input.Touch;
@@ -24,7 +25,7 @@ public static class Host
     static Game game;
     static Android.App.Activity activity;
     static IntPtr backController;
-    static volatile int backPresses;
+    static int backPresses;
 
     /// <summary>The dialog that Y and N answer; AlertDialog.Show sets it.</summary>
     public static Android.App.AlertDialog OpenDialog { get; set; }
@@ -67,7 +68,7 @@ public static class Host
     /// <summary>The phone's back key, pressed once.</summary>
     public static void PressBack()
     {
-        backPresses++;
+        Interlocked.Increment(ref backPresses);
     }
 
     /// <summary>Presses the open dialog's positive (Y) or negative (N) button.</summary>
@@ -120,10 +121,10 @@ public static class Host
             lastKeys = keys;
 
             // The back button is held for one frame, then released.
-            bool back = !backHeld && backPresses > 0;
+            bool back = !backHeld && Volatile.Read(ref backPresses) > 0;
             if (back)
             {
-                backPresses--;
+                Interlocked.Decrement(ref backPresses);
             }
             if (back != backHeld)
             {
