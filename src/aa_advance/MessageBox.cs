@@ -11,14 +11,14 @@ using Color = Microsoft.Xna.Framework.Color;
 
 namespace aa_advance
 {
-    /// <summary>
-    /// Singleton pause box: two icons, resume and home, orbit the centre of the screen, and a tap
-    /// is acted on during the next Update.
-    /// </summary>
     public enum massageState
     {
     }
 
+    /// <summary>
+    /// Singleton pause box: two icons, resume and home, orbit the centre of the screen, and a tap
+    /// is acted on during the next Update.
+    /// </summary>
     internal sealed class MessageBox : GameScreen
     {
         private readonly Texture2D[] Button = new Texture2D[2];
