@@ -72,9 +72,17 @@ namespace aa_advance.Tests
             {
                 var w = Wheels[0];
                 double landing = Of<float>(w, "_rotation") + Of<float>(w, "_rotationSpeed") * travel + Of<float>(slot, "DAttachAngle");
-                return Of<IList>(w, "ListPin").Cast<object>()
-                    .Select(p => Math.Abs((landing - Of<float>(p, "_initialAngle")) % 360))
-                    .Select(d => Math.Min(d, 360 - d)).DefaultIfEmpty(180).Min();
+                try
+                {
+                    return Of<IList>(w, "ListPin").Cast<object>()
+                        .Select(p => Math.Abs((landing - Of<float>(p, "_initialAngle")) % 360))
+                        .Select(d => Math.Min(d, 360 - d)).DefaultIfEmpty(180).Min();
+                }
+                catch (InvalidOperationException)
+                {
+                    // The game thread changed the pins meanwhile: not yet.
+                    return double.NaN;
+                }
             };
             WaitFor(() => clear ? nearest() > 16 : nearest() < 2, 20, "the wheel in the right place");
             Tap(240, 150);
