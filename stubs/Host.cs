@@ -3,9 +3,11 @@
 // and OnResume on the first frame; OnPause and OnDestroy after the window closes). Each frame, on
 // the game thread, it runs the actions queued by RunOnUiThread, passes the left mouse button on to
 // MonoGame's TouchPanel as the finger, Escape as the phone's back key (a virtual SDL game controller
-// whose Back button is held for one frame), and Y / N to the open dialog's buttons.
+// whose Back button is held for one frame), and Y / N to the open dialog's buttons. Before the game,
+// it starts the stand-in version server and sends the game's web requests to it as their proxy.
 using System;
 using System.Collections.Concurrent;
+using System.Net;
 using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Threading;
@@ -32,6 +34,7 @@ public static class Host
 
     public static void Main(string[] args)
     {
+        WebRequest.DefaultWebProxy = new WebProxy("http://127.0.0.1:" + VersionServer.Start());
         var main = new aa_advance.Activity1();
         activity = main;
         main.Create(null);

@@ -49,7 +49,7 @@ namespace aa_advance.Tests
             Set(Manager, "requestInterstitial", true);
             TakeOutput();
 
-            // The house ad is asked for again after 31 ticks; the request fails quietly.
+            // The house ad is asked for again after 31 ticks; the server has none to give.
             Set(Manager, "bannerAdCount", 30);
             WaitFor(() => Get<int>(Manager, "bannerAdCount") == 0, 3, "the house ad request");
             WaitFor(() => Get<int>(Manager, "bannerAdCount") == 1, 3, "the count going on");
@@ -124,6 +124,41 @@ namespace aa_advance.Tests
             {
                 Activity1.DB_PATH = saved;
                 File.Delete(path);
+            }
+        }
+
+        [Fact]
+        public void J19_Version_request_offers_the_update_only_when_a_later_version_is_published()
+        {
+            Home();
+            var request = Manager._bannerAd;
+            Assert.True(Get<bool>(request, "CheckForVersion"));
+            Assert.Null(Host.OpenDialog);
+            try
+            {
+                // As at a fresh start, the version is asked for again, here by the timer's request.
+                Environment.SetEnvironmentVariable("AA_LATEST_VERSION", ScreenManager.GameVersion.ToString());
+                Set(request, "CheckForVersion", false);
+                Set(Manager, "bannerAdCount", 30);
+                WaitFor(() => Get<bool>(request, "CheckForVersion"), 5, "the version to be read");
+                Frames(10);
+                Assert.Null(Host.OpenDialog);
+                Assert.False(ScreenManager.isNewVersionAvailable);
+
+                Environment.SetEnvironmentVariable("AA_LATEST_VERSION", (ScreenManager.GameVersion + 1).ToString());
+                TakeOutput();
+                Set(request, "CheckForVersion", false);
+                Set(Manager, "bannerAdCount", 30);
+                WaitFor(() => Host.OpenDialog != null, 5, "the update dialog");
+                Assert.Contains("Dialog: Update Available [Y: Update Now] [N: May be later]", TakeOutput());
+                Host.Answer(true);
+                string printed = "";
+                WaitFor(() => (printed += TakeOutput()).Contains("StartActivity"), 5, "the store page");
+                Assert.Contains("StartActivity: android.intent.action.VIEW market://details?id=aa_advance", printed);
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("AA_LATEST_VERSION", null);
             }
         }
 
