@@ -117,7 +117,7 @@ namespace DBHelper
 				tblStar existingconact = dbConn.Query<tblStar>("select * from tblStar where Level = ?", levelNumber).FirstOrDefault();
 				if (existingconact != null)
 				{
-					existingconact.Level = levelNumber;
+					existingconact.isClear = System.Convert.ToInt32(Star) != 0;
 					dbConn.RunInTransaction(() => { dbConn.Update(existingconact); });
 				}
 			}

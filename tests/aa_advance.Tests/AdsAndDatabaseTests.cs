@@ -110,6 +110,12 @@ namespace aa_advance.Tests
                 Assert.True(db.ReadLevelInfo(2, 3));
                 Assert.False(db.ReadLevelInfo(1, 3));
 
+                // UpdateLevelInfo writes the level's result, "0" for not cleared.
+                db.UpdateLevelInfo(3, "0");
+                Assert.False(db.ReadLevelInfo(2, 3));
+                db.UpdateLevelInfo(3, "1");
+                Assert.True(db.ReadLevelInfo(2, 3));
+
                 // DeleteContact takes the primary key, not the level.
                 db.DeleteContact(1);
                 Assert.False(db.ReadLevelInfo(2, 3));
