@@ -164,7 +164,8 @@ namespace aa_advance
             {
                 if (!args.Cancelled && args.Error == null)
                 {
-                    adImage = Texture2D.FromStream(screenManager.GraphicsDevice, args.Result);
+                    using (args.Result)
+                        adImage = Texture2D.FromStream(screenManager.GraphicsDevice, args.Result);
                 }
             }
             catch

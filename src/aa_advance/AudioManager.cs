@@ -23,6 +23,10 @@ namespace aa_advance
         {
             get
             {
+                if (audioManager == null)
+                {
+                    audioManager = new AudioManager();
+                }
                 return audioManager;
             }
         }

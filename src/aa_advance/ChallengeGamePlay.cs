@@ -740,7 +740,7 @@ namespace aa_advance
             {
                 for (int i = 0; i < ListCenterBoard.Count; i++)
                 {
-                    ListActiveTrigger.Add(new Point(ListCenterBoard[i].ListDetails.Count, _rand.Next(ListCenterBoard[i].ListDetails.Count)));
+                    ListActiveTrigger.Add(ListCenterBoard[i].ListDetails.Count > 0 ? new Point(ListCenterBoard[i].ListDetails.Count, _rand.Next(ListCenterBoard[i].ListDetails.Count)) : new Point(-1, -1));
                 }
             }
         }
@@ -778,7 +778,7 @@ namespace aa_advance
         /// <summary>
         /// Taps are ignored until the intro finishes. For launch types 2 to 6, the first wheel that
         /// is not type 12 handles the tap and returns, so those types act once per tap, not once
-        /// per wheel.
+        /// per wheel. The first type 12 wheel fires the active wheel and returns as well.
         /// </summary>
         private void LaunchShoot(Vector2 TapPlace)
         {
@@ -813,6 +813,7 @@ namespace aa_advance
                     {
                         UpdateWheelActive12();
                     }
+                    return;
                 }
                 else
                 {
@@ -1432,15 +1433,15 @@ namespace aa_advance
 
         /// <summary>
         /// This draws a random wheel and a random delay of 58 or 59 frames. It keeps drawing while
-        /// the chosen wheel has no pins left, so every wheel within the remaining count must have
-        /// slot 0 empty or holding pins, otherwise this loop never ends. Callers only enter when
-        /// the total is above zero.
+        /// the chosen wheel has no pins left, so some wheel within the remaining count must have
+        /// slot 0 empty or holding pins. Callers only enter when the total is above zero.
         /// </summary>
         private void UpdateWheelActive12()
         {
             bool Entered = false;
             do
             {
+                Entered = false;
                 // Random.Next(58, 60) returns 58 or 59, because the upper bound is exclusive.
                 WheelActive12 = new Point(_rand.Next(_LeftWheel12), _rand.Next(58, 60));
                 if ((ListCenterBoard[WheelActive12.X].ListDetails.Count > 0) && (ListCenterBoard[WheelActive12.X].ListDetails[0].NoPin == 0))
@@ -1972,9 +1973,8 @@ namespace aa_advance
                         if (ListCenterBoard[i]._GameType == 8)
                         {
                             StructPin.TransferToMin = true;
-                            // This reads the wheel before this one, so a type 8 layout needs this
-                            // wheel at index 1 or higher; index 0 would throw.
-                            StructPin._initialAngle2 = (int)(ListCenterBoard[i - 1]._rotation + ListCenterBoard[i].ListShootedDot[j].AttachAngle + 180f);
+                            // This reads the other wheel of the type 8 pair.
+                            StructPin._initialAngle2 = (int)(ListCenterBoard[1 - i]._rotation + ListCenterBoard[i].ListShootedDot[j].AttachAngle + 180f);
                         }
                         ListCenterBoard[i].ListPin.Add(StructPin);
                         AudioManager.PlayEffect("dot");
@@ -2093,7 +2093,7 @@ namespace aa_advance
                         spriteBatch.Draw(_MsgBox, Rectangle(40, 250, 400, 300), Color.White);
                         DrawPortImg(Vector2(240 , 300));
                         spriteBatch.DrawString(gameFont, "Symbols Indicate", Vector2(240, 380), Color.DarkRed, 0, Vector2(gameFont.MeasureString("Symbols Indicate").X / 2, gameFont.MeasureString("Symbols Indicate").Y / 2), width, SpriteEffects.None, 1.0f);
-                        spriteBatch.DrawString(gameFont, "Secret Door/Portal", Vector2(240 , 420), Color.DarkRed, 0, Vector2(gameFont.MeasureString("Secret Door portal").X / 2, gameFont.MeasureString("Secret Door").Y / 2), width, SpriteEffects.None, 1.0f);
+                        spriteBatch.DrawString(gameFont, "Secret Door/Portal", Vector2(240 , 420), Color.DarkRed, 0, Vector2(gameFont.MeasureString("Secret Door/Portal").X / 2, gameFont.MeasureString("Secret Door/Portal").Y / 2), width, SpriteEffects.None, 1.0f);
                         break;
                     }
                 case 3:

@@ -126,7 +126,7 @@ namespace aa_advance
 
             // Each wheel takes the next two digits of AddPin as its offset and gets a random gap
             // between its pins. The gap is 20 up to (but excluding) 360 divided by the wheel's pin
-            // count.
+            // count; where that quotient is 20 or less, the gap is the quotient.
             if (AddPin != -1)
             {
                 int iRot = 0;
@@ -134,7 +134,7 @@ namespace aa_advance
                 {
                     if (ChallengeGamePlay.ArrayCenterBoard[i, 5] != 0)
                     {
-                        iRot = rand.Next(20, 360 / ChallengeGamePlay.ArrayCenterBoard[i, 5]);
+                        iRot = rand.Next(Math.Min(20, 360 / ChallengeGamePlay.ArrayCenterBoard[i, 5]), 360 / ChallengeGamePlay.ArrayCenterBoard[i, 5]);
                     }
                     else
                     {

@@ -461,7 +461,7 @@ namespace aa_advance
                             // If the tap fell in a gap between buttons, all 15 buttons have now
                             // been checked, so the tap is dropped rather than kept for the next
                             // frame.
-                            if (counter > NumberOfRow * NumberOfColoumn)
+                            if (counter >= NumberOfRow * NumberOfColoumn)
                             {
                                 counter = 0;
                                 isTap = false;
