@@ -762,8 +762,7 @@ namespace aa_advance
                         j--;
                     }
                 }
-                int NoPin = -1;
-                NoPin = ListCenterBoard[i].ListDetails.Count;
+                int NoPin = ListCenterBoard[i].ListDetails.Count;
                 if (NoPin > 0)
                 {
                     ListActiveTrigger[i] = new Point(NoPin, _rand.Next(NoPin));
@@ -1291,7 +1290,6 @@ namespace aa_advance
             bool Completed = true;
             for (int i = 0; i < ListCenterBoard.Count; i++)
             {
-                CenterBoard CB = ListCenterBoard[i];
                 // A level counts as complete only when every wheel has no pins in flight and every
                 // shoot slot has zero pins left. A wheel with no slots at all never sets Completed
                 // to false.

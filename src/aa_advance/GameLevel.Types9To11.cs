@@ -1141,14 +1141,8 @@ namespace aa_advance
 				// fallback below is never taken in mode 9. The table is built fresh on every call,
 				// so each play of a level gets new gap positions.
 				PinEmpty = new int[2, 3];
-				int[,] pinEmpty = PinEmpty;
-				int dimension = 0;
-				int dimension2 = 0;
-				int num;
-				// This chained assignment sets both [1,0] and [0,0] to zero through the alias
-				// pinEmpty. Column 0 of both rows is therefore always 0.
-				PinEmpty[1, 0] = num = 0;
-				pinEmpty[dimension, dimension2] = num;
+				// Column 0 of both rows is always 0.
+				PinEmpty[0, 0] = PinEmpty[1, 0] = 0;
 				// Column 1 holds multiples of 5 drawn from separate ranges for each row. The row 0
 				// draw starts at 0 and the row 1 draw starts at 15, so row 1's value is always at
 				// least 75 and always above row 0's, which stays under 50. For example, a row 0

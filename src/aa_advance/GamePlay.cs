@@ -624,7 +624,7 @@ namespace aa_advance
                                         _listOfVector.Add(new Vector4(
                                             _listOfCircles[i].ReturnRectangle().X,
                                             _listOfCircles[i].ReturnRectangle().Y,
-                                            (float)Microsoft.Xna.Framework.Vector2.Distance(
+                                            Microsoft.Xna.Framework.Vector2.Distance(
                                             Vector2(_listOfCircles[i].ReturnRectangle().X, _listOfCircles[i].ReturnRectangle().Y), Vector2(240, 900)) / 12,
                                             0));
                                     }
@@ -650,7 +650,7 @@ namespace aa_advance
                                     _listOfVector.Add(new Vector4(
                                         _listOfCircles[i].ReturnRectangle().X,
                                         _listOfCircles[i].ReturnRectangle().Y,
-                                        (float)Microsoft.Xna.Framework.Vector2.Distance(
+                                        Microsoft.Xna.Framework.Vector2.Distance(
                                         Vector2(_listOfCircles[i].ReturnRectangle().X, _listOfCircles[i].ReturnRectangle().Y), Vector2(240, 900)) / 12,
                                         0));
                                 }
@@ -968,7 +968,7 @@ namespace aa_advance
                     {
                         // Each falling piece is drawn as a bar from the hub, rotated by its angle
                         // and stretched as distance divided by 400.
-                        spriteBatch.Draw(Instance._texture[3], RotatingCircle.center, null, Color.White, -(MathHelper.ToRadians(180) + _listOfVector[i].W), Vector2(0, Instance._texture[3].Height / 2), (float)Microsoft.Xna.Framework.Vector2.Distance(RotatingCircle.center, Vector2(_listOfVector[i].X, _listOfVector[i].Y)) / 400.0f, 0, 0);
+                        spriteBatch.Draw(Instance._texture[3], RotatingCircle.center, null, Color.White, -(MathHelper.ToRadians(180) + _listOfVector[i].W), Vector2(0, Instance._texture[3].Height / 2), Microsoft.Xna.Framework.Vector2.Distance(RotatingCircle.center, Vector2(_listOfVector[i].X, _listOfVector[i].Y)) / 400.0f, 0, 0);
                     }
                 }
 

@@ -416,8 +416,7 @@ namespace aa_advance
         /// </summary>
         private void UpdateMusic()
         {
-            int UpdateMusicResult = MainPage.settingArray[1];
-            switch (UpdateMusicResult)
+            switch (MainPage.settingArray[1])
             {
                 case 0:
                     MainPage.Instance.UpdateInfo(1, "1");

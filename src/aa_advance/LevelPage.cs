@@ -162,7 +162,7 @@ namespace aa_advance
                         {
                             // Level is stored as a 1-based value; a value outside 1..1065 would
                             // index outside clearList.
-                            clearList[Convert.ToInt32(levelList[i].Level) - 1] = levelList[i].isClear;
+                            clearList[levelList[i].Level - 1] = levelList[i].isClear;
                         }
                     }
                 }
@@ -182,7 +182,7 @@ namespace aa_advance
                     {
                         if (levelList[i].Mode == GamePlay.Instance.ModeNumber)
                         {
-                            clearList[Convert.ToInt32(levelList[i].Level) - 1] = levelList[i].isClear;
+                            clearList[levelList[i].Level - 1] = levelList[i].isClear;
                         }
                     }
                 }
@@ -407,7 +407,7 @@ namespace aa_advance
             {
                 // A quick test against the whole grid first: a tap outside it goes on to the page
                 // arrows, and a tap inside it ends the method here.
-                if (screenManager.checkPoints(Rectangle(Convert.ToInt32(xGap), Convert.ToInt32(ygap), Convert.ToInt32(Device_Width - 2 * xGap), Convert.ToInt32(button_height * NumberOfRow + xGapBetweenButtons * (NumberOfRow - 1))), tappingPosition))
+                if (screenManager.checkPoints(Rectangle(xGap, ygap, Device_Width - 2 * xGap, button_height * NumberOfRow + xGapBetweenButtons * (NumberOfRow - 1)), tappingPosition))
                 {
 
                     for (int i = 0; i < NumberOfRow; i++)
@@ -476,7 +476,7 @@ namespace aa_advance
                 {
                     case 1:
                         if (
-                            screenManager.checkPoints(Rectangle(Convert.ToInt32(Device_Width - rightSignal.Width) - 10, Convert.ToInt32(Device_Height / 2 - rightSignal.Height / 2), rightSignal.Width, rightSignal.Height), tappingPosition))
+                            screenManager.checkPoints(Rectangle(Device_Width - rightSignal.Width - 10, Device_Height / 2 - rightSignal.Height / 2, rightSignal.Width, rightSignal.Height), tappingPosition))
                         {
                             AudioManager.PlaySound("click");
                             currentPage++;

@@ -161,18 +161,14 @@ namespace aa_advance
         /// </summary>
         public void updtion(int updationValue)
         {
-            bool isGameSummaryPageTemp = true;
             switch (updationValue)
             {
                 case 0:
                     if (MainPage.isGameSummaryPage == true)
                     {
-                        if (MainPage.isGameSummaryPage == isGameSummaryPageTemp)
-                        {
-                            screenManager.swapScreen();
-                            // The previous screen is swapped back before the summary page is set.
-                            screenManager.setCurrentScreen(GameSummary.Instance, true, false);
-                        }
+                        screenManager.swapScreen();
+                        // The previous screen is swapped back before the summary page is set.
+                        screenManager.setCurrentScreen(GameSummary.Instance, true, false);
                     }
                     else
                     {

@@ -326,8 +326,6 @@ namespace aa_advance
 				ScreenInstance.LoadContent();
 				updateableGameScreen = ScreenInstance;
 				updateableGameScreen.Initialize();
-				
-					int nWords = updateableGameScreen.wordsList.Count;
 			}
 
 			// Update and Draw always target the same screen after a switch.
@@ -555,7 +553,7 @@ namespace aa_advance
 			}
 			foreach (var str in languageManagerDocument.Descendants("GamePage"))
 			{
-				Game_Name = System.Convert.ToString(str.Attribute("AppName").Value);
+				Game_Name = str.Attribute("AppName").Value;
 			}
 		}
 
@@ -607,7 +605,7 @@ namespace aa_advance
 			}
 			foreach (var str in ScreenManager.languageManagerDocument.Descendants("GamePage"))
 			{
-				Game_Name = System.Convert.ToString(str.Attribute("AppName").Value);
+				Game_Name = str.Attribute("AppName").Value;
 			}
 		}
 
@@ -621,13 +619,13 @@ namespace aa_advance
 		{
 			// Texts holds comma-separated keys that are replaced in place by the matching
 			// attribute values of vimapTag; a missing key throws.
-			foreach (var bk in languageManagerDocument.Descendants(updateableGameScreen.GetType().Name.ToString()))
+			foreach (var bk in languageManagerDocument.Descendants(updateableGameScreen.GetType().Name))
 			{
 				updateableGameScreen.wordsList.Clear();
 
 				//sets to list word Stored in laungageManager.xml
 				updateableGameScreen.wordsList = 
-					System.Convert.ToString(bk.Attribute("Texts").Value).Split(new string[] { ","}, 
+					bk.Attribute("Texts").Value.Split(new string[] { ","}, 
 					StringSplitOptions.RemoveEmptyEntries)
 						.ToList<string>();
 				// Resets List capacity to save memory.
@@ -638,8 +636,8 @@ namespace aa_advance
 				{
 					for (int i = 0; i < updateableGameScreen.wordsList.Count; i++)
 					{
-						updateableGameScreen.wordsList[i] = System.Convert.ToString(
-							nk.Attribute(updateableGameScreen.wordsList[i]).Value);
+						updateableGameScreen.wordsList[i] =
+							nk.Attribute(updateableGameScreen.wordsList[i]).Value;
 
 						// The literal "AppName" in a translated string is replaced by the game
 						// name.
@@ -664,7 +662,7 @@ namespace aa_advance
 
 				//sets to list word Stored in laungageManager.xml
 				wordsList =
-					System.Convert.ToString(bk.Attribute("Texts").Value).Split(new string[] { "," },
+					bk.Attribute("Texts").Value.Split(new string[] { "," },
 					StringSplitOptions.RemoveEmptyEntries)
 						.ToList<string>();
 				// Resets List capacity to save memory.
@@ -675,8 +673,8 @@ namespace aa_advance
 				{
 					for (int i = 0; i < wordsList.Count; i++)
 					{
-						wordsList[i] = System.Convert.ToString(
-							nk.Attribute(wordsList[i]).Value);
+						wordsList[i] =
+							nk.Attribute(wordsList[i]).Value;
 
 						if(wordsList[i].Contains("AppName"))
 						{
