@@ -229,7 +229,7 @@ namespace aa_advance
 
         public override void SetAdRectangle()
         {
-            screenManager.adProviderRectangle = new Rectangle(0, 720, 480, 80);
+            screenManager.adProviderRectangle = new Rectangle(0, 720, Device_Width, 80);
             base.SetAdRectangle();
         }
 
@@ -531,7 +531,7 @@ namespace aa_advance
         public override void LoadContent()
         {
             Timmer = this.LoadAsset<Texture2D>("Challenge_Asset\\GamePlay\\Tim");
-            for (int i = 0; i < 8; i++)
+            for (int i = 0; i < _portImg.Length; i++)
             {
                 _portImg[i] = this.LoadAsset<Texture2D>("Challenge_Asset\\GamePlay\\port\\" + i);
             }

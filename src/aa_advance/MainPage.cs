@@ -107,7 +107,7 @@ namespace aa_advance
             About_HelpImageButton_Width = 95;
             // Four 95-pixel buttons share a 480-pixel row with five equal gaps: (480 - 380) / 5 =
             // 20.
-            buttonGap = (480 - 4*About_HelpImageButton_Width)/5;
+            buttonGap = (Device_Width - 4*About_HelpImageButton_Width)/5;
             isGameSummaryPage = false;
             GetTotalScore();
             backColor = new Color(247, 245, 233);
