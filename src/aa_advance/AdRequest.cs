@@ -130,7 +130,7 @@ namespace aa_advance
                     Activity1._instance.Do_full_screen();
                 });
 
-                screenManager._activiy.RunOnUiThread(() =>
+                screenManager._activity.RunOnUiThread(() =>
                 {
                     alert.Show();
                 });           

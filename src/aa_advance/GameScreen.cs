@@ -190,14 +190,14 @@ namespace aa_advance
         /// </summary>
         public GestureSample gesture
         {
-            get { return ScreenManager.gesture1; }
-            protected set { ScreenManager.gesture1 = value; }
+            get { return ScreenManager.gesture; }
+            protected set { ScreenManager.gesture = value; }
         }
 
         public MouseState MouseState
         {
-            get { return ScreenManager.mouseState1; }
-            protected set { ScreenManager.mouseState1 = value; }
+            get { return ScreenManager.mouseState; }
+            protected set { ScreenManager.mouseState = value; }
         }
 
         public int Device_Width

@@ -37,14 +37,14 @@ namespace aa_advance
 		public static Microsoft.Xna.Framework.Graphics.SpriteFont ArialFont;
 
 		// To store mouse gesture i.e tap or hold or swipe.
-		public static Microsoft.Xna.Framework.Input.Touch.GestureSample gesture1;
+		public static Microsoft.Xna.Framework.Input.Touch.GestureSample gesture;
 
 		public static Microsoft.Xna.Framework.Graphics.Texture2D blank;
 
 		public static Microsoft.Xna.Framework.Graphics.Texture2D massageBox;
 
 		// To store mouse state i.e mouse is hold or tap or swipe or hover.
-		public static Microsoft.Xna.Framework.Input.MouseState mouseState1;
+		public static Microsoft.Xna.Framework.Input.MouseState mouseState;
 
 		// Screen which is currently active and updating.
 		public static GameScreen updateableGameScreen;
@@ -62,7 +62,7 @@ namespace aa_advance
 
 		public static XDocument languageManagerDocument;
 
-		public static XDocument launguageDocument;
+		public static XDocument languageDocument;
 
 		string currentCulture;
 
@@ -83,10 +83,10 @@ namespace aa_advance
 		public static bool isNewVersionAvailable;
 
 		TweenManager tweenManager;
-		System.Timers.Timer t;
+		System.Timers.Timer timer;
 		int bannerAdCount;
 		public AdRequest _bannerAd;
-		public Activity1 _activiy;
+		public Activity1 _activity;
 		bool AdLoaded;
 		bool showInterstitial;
 		bool requestInterstitial;
@@ -98,7 +98,7 @@ namespace aa_advance
 			isNewVersionAvailable = false;
 			ScreenManager.GameVersion = 2;
 			Game_Name = "aa advance";
-			_activiy =Activity1._instance;
+			_activity =Activity1._instance;
 			MainPage.GetCScoreList ();
 			_bannerAd = new AdRequest (this, "");
 			_bannerAd.RequestAd ();
@@ -110,11 +110,11 @@ namespace aa_advance
 			showInterstitial = false;
 			gameScreens.Clear();
 			bannerAdCount = 0;
-			if (t == null) {
-				t = new System.Timers.Timer(); 
-				t.Interval = 1000;
-				t.Elapsed+= new System.Timers.ElapsedEventHandler(t_Elapsed);
-				t.Start ();
+			if (timer == null) {
+				timer = new System.Timers.Timer(); 
+				timer.Interval = 1000;
+				timer.Elapsed+= new System.Timers.ElapsedEventHandler(timer_Elapsed);
+				timer.Start ();
 
 			}
 			base.Initialize();
@@ -123,7 +123,7 @@ namespace aa_advance
 		/// Runs on a timer thread, not the game thread; the ad calls are marshalled to the UI
 		/// thread, and any exception is swallowed so a failed tick never stops the timer.
 		/// </summary>
-		protected void t_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
+		protected void timer_Elapsed(object sender, System.Timers.ElapsedEventArgs e)
 		{
 			try {
 				// A timer tick is one second, so the banner is re-requested about every 31
@@ -140,7 +140,7 @@ namespace aa_advance
 				// 20, except while the game summary page is up.
 				if (showInterstitial) {
 					if (interStitialRequestCounter == 10) {
-						_activiy.RunOnUiThread (ShowFullScreenAd);
+						_activity.RunOnUiThread (ShowFullScreenAd);
 					} else {
 						interStitialRequestCounter += 1;
 					}
@@ -150,7 +150,7 @@ namespace aa_advance
 							// on every tick until the page is left.
 							if (!MainPage.isGameSummaryPage) {
 									interStitialRequestCounter = 0;
-									_activiy.RunOnUiThread (LoadFullScreenAd);
+									_activity.RunOnUiThread (LoadFullScreenAd);
 							}
 							} else {
 								interStitialRequestCounter += 1;
@@ -165,24 +165,24 @@ namespace aa_advance
 		/// </summary>
 		void LoadFullScreenAd()
 		{
-			if (!_activiy.mInterstitialAd.IsLoaded) {
+			if (!_activity.mInterstitialAd.IsLoaded) {
 				showInterstitial = true;
 				requestInterstitial = false;
 				
 					count = 0;
 
-				Android.Gms.Ads.AdRequest adRequest = new Android.Gms.Ads.AdRequest.Builder().AddTestDevice(_activiy.test_device_id).Build();
-				_activiy.mInterstitialAd.LoadAd(adRequest);
+				Android.Gms.Ads.AdRequest adRequest = new Android.Gms.Ads.AdRequest.Builder().AddTestDevice(_activity.test_device_id).Build();
+				_activity.mInterstitialAd.LoadAd(adRequest);
 			}
 		}
 		void ShowFullScreenAd()
 		{
-			if(_activiy.mInterstitialAd.IsLoaded){
+			if(_activity.mInterstitialAd.IsLoaded){
 				// Showing needs a completed level on the summary page with an even level number in
 				// either mode; otherwise the counter stays at 10 and the check repeats each tick.
 				if (MainPage.isGameSummaryPage && GameSummary.isLevelComplete 
 					&& ( ChallengeGamePlay.levelNumber % 2 == 0 || GamePlay.levelNumber % 2 == 0) ) {
-					_activiy.mInterstitialAd.Show();
+					_activity.mInterstitialAd.Show();
 					showInterstitial = false;
 					requestInterstitial = true;
 					interStitialRequestCounter = 0;
@@ -376,14 +376,14 @@ namespace aa_advance
 		public void UpdateAds(bool isTopadd,bool isBottomAd)
 		{
 			if (isTopadd) {
-				_activiy.layoutTop.Visibility = ViewStates.Visible;
+				_activity.layoutTop.Visibility = ViewStates.Visible;
 			} else {
-				_activiy.layoutTop.Visibility = ViewStates.Invisible;
+				_activity.layoutTop.Visibility = ViewStates.Invisible;
 			}
 			if (isBottomAd) {
-				_activiy.layoutBottom.Visibility = ViewStates.Visible;
+				_activity.layoutBottom.Visibility = ViewStates.Visible;
 			} else {
-				_activiy.layoutBottom.Visibility = ViewStates.Invisible;
+				_activity.layoutBottom.Visibility = ViewStates.Invisible;
 			}
 		}
 		//Checking given point (vector 2) is in same position where tapping (Checking tap & given rectangle, vector 2 is in same position), used mostly in Menu Screens with out moving objects
@@ -391,7 +391,7 @@ namespace aa_advance
 		{
 			// The touch is mapped from screen pixels into the 480x800 virtual space before
 			// testing.
-			var touchPosition = _camera.ScreenToWorld(gesture1.Position);
+			var touchPosition = _camera.ScreenToWorld(gesture.Position);
 			if (rectangleName.Contains (Convert.ToInt32 (touchPosition.X), Convert.ToInt32 (touchPosition.Y))) {
 				return true;
 			} else {
@@ -402,7 +402,7 @@ namespace aa_advance
 		public bool checkPoints(Microsoft.Xna.Framework.Vector2 vectorName
 			,int assets_Width,int assets_height )
 		{
-			var touchPosition = _camera.ScreenToWorld(gesture1.Position);
+			var touchPosition = _camera.ScreenToWorld(gesture.Position);
 			// The bounds are strict, so a touch exactly on an edge does not count.
 			if ((touchPosition.X > vectorName.X) && (touchPosition.X < vectorName.X + assets_Width)
 				&& (touchPosition.Y > vectorName.Y) && (touchPosition.Y < vectorName.Y + assets_height))
@@ -427,7 +427,7 @@ namespace aa_advance
 		public bool checkPointsForMouse(Microsoft.Xna.Framework.Rectangle rectangleName)
 		{
 			//for pc
-			if (rectangleName.Contains(mouseState1.X, mouseState1.Y))
+			if (rectangleName.Contains(mouseState.X, mouseState.Y))
 			{
 				return true;
 			}
@@ -460,7 +460,7 @@ namespace aa_advance
 		{
 			if (updateableGameScreen.isServerAddAvailable)
 			{
-				if (adProviderRectangle.Contains(Convert.ToInt32(gesture1.Position.X), Convert.ToInt32(gesture1.Position.Y)))
+				if (adProviderRectangle.Contains(Convert.ToInt32(gesture.Position.X), Convert.ToInt32(gesture.Position.Y)))
 				{
 					try
 					{
@@ -532,9 +532,9 @@ namespace aa_advance
 			});
 			alert.SetNegativeButton("No", (senderAlert, args) =>
 			{
-				_activiy.Do_full_screen();
+				_activity.Do_full_screen();
 			});
-			_activiy.RunOnUiThread(() => {
+			_activity.RunOnUiThread(() => {
 				alert.Show();
 			});
 		}
@@ -546,7 +546,7 @@ namespace aa_advance
 			currentCulture = currentCulture.Substring(0, 2);
 			foreach (var bk in languageManagerDocument.Descendants("Culture"))
 			{
-				if (launguageDocument == null)
+				if (languageDocument == null)
 				{
 					break;
 				}
@@ -564,7 +564,7 @@ namespace aa_advance
 		public static void loadXml(string currentCulture)
 		{
 			workingList.Clear();
-			ScreenManager.launguageDocument = null;
+			ScreenManager.languageDocument = null;
 
 			if (ScreenManager.languageManagerDocument == null)
 			{
@@ -585,18 +585,18 @@ namespace aa_advance
 						currentCulture = currentCulture + "-" + currentCulture.ToUpper();
 						using (var workingDirectory = Microsoft.Xna.Framework.TitleContainer.OpenStream(@"Content\multilingual\" + System.IO.Path.Combine(currentCulture, currentCulture) + ".xml"))
 						{
-							ScreenManager.launguageDocument = XDocument.Load(workingDirectory);
+							ScreenManager.languageDocument = XDocument.Load(workingDirectory);
 							ScreenManager.language = Language.NonEnglish;
 							break;
 						}
 					}
 				}
 				// is used to load default language.
-				if(ScreenManager.launguageDocument == null)
+				if(ScreenManager.languageDocument == null)
 				{
 					using (var workingDirectory = Microsoft.Xna.Framework.TitleContainer.OpenStream(@"Content\multilingual\_default\default.xml"))
 					{
-						ScreenManager.launguageDocument = XDocument.Load(workingDirectory);
+						ScreenManager.languageDocument = XDocument.Load(workingDirectory);
 						ScreenManager.language = Language.English;
 						break;
 					}
@@ -632,7 +632,7 @@ namespace aa_advance
 				updateableGameScreen.wordsList.Capacity = updateableGameScreen.wordsList.Count;
 
 				//sets words from list matching words of current screen based on tag used in laungageManager.xml 
-				foreach (var nk in launguageDocument.Descendants("vimapTag"))
+				foreach (var nk in languageDocument.Descendants("vimapTag"))
 				{
 					for (int i = 0; i < updateableGameScreen.wordsList.Count; i++)
 					{
@@ -669,7 +669,7 @@ namespace aa_advance
 				wordsList.Capacity = wordsList.Count;
 
 				//sets words from list matching words of current screen based on tag used in laungageManager.xml 
-				foreach (var nk in launguageDocument.Descendants("vimapTag"))
+				foreach (var nk in languageDocument.Descendants("vimapTag"))
 				{
 					for (int i = 0; i < wordsList.Count; i++)
 					{

@@ -241,10 +241,10 @@ namespace aa_advance.Tests
         {
             // A tap on a drawn button hits it through the letterboxing camera; one just outside misses.
             var sound = new Rectangle(220, 700, 60, 60);
-            ScreenManager.gesture1 = new GestureSample(GestureType.Tap, TimeSpan.Zero, ToWindow(222, 702), Vector2.Zero, Vector2.Zero, Vector2.Zero);
+            ScreenManager.gesture = new GestureSample(GestureType.Tap, TimeSpan.Zero, ToWindow(222, 702), Vector2.Zero, Vector2.Zero, Vector2.Zero);
             Assert.True(Manager.checkPoints(sound));
             Assert.True(Manager.checkPoints(new Vector2(220, 700), 60, 60));
-            ScreenManager.gesture1 = new GestureSample(GestureType.Tap, TimeSpan.Zero, ToWindow(217, 702), Vector2.Zero, Vector2.Zero, Vector2.Zero);
+            ScreenManager.gesture = new GestureSample(GestureType.Tap, TimeSpan.Zero, ToWindow(217, 702), Vector2.Zero, Vector2.Zero, Vector2.Zero);
             Assert.False(Manager.checkPoints(sound));
             Assert.False(Manager.checkPoints(new Vector2(220, 700), 60, 60));
 
