@@ -11,7 +11,7 @@ using Color = Microsoft.Xna.Framework.Color;
 
 namespace aa_advance
 {
-    public enum massageState
+    public enum messageState
     {
     }
 
@@ -30,9 +30,9 @@ namespace aa_advance
         private int clickedButton;
         private int buttonClicked;
         private float extraRotation;
-        public massageState drawMassageOn;
+        public messageState drawMessageOn;
         public static int leftGap = 0;
-        private static MessageBox massageBox;
+        private static MessageBox messageBox;
 
         private MessageBox()
         {
@@ -54,11 +54,11 @@ namespace aa_advance
         {
             get
             {
-                if (massageBox == null)
+                if (messageBox == null)
                 {
-                    massageBox = new MessageBox();
+                    messageBox = new MessageBox();
                 }
-                return massageBox;
+                return messageBox;
             }
         }
 
@@ -118,8 +118,8 @@ namespace aa_advance
             {
                 AudioManager.PlaySound("click");
                 // The stored angle is 0 or 180, so dividing by 180 gives 0 (resume) or 1 (home);
-                // case 2 in updtion is never reached from a tap.
-                updtion(buttonClicked/180);
+                // case 2 in UpdateButtons is never reached from a tap.
+                UpdateButtons(buttonClicked/180);
                 buttonClicked = -1;
             }
             while (TouchPanel.IsGestureAvailable)
@@ -159,9 +159,9 @@ namespace aa_advance
         /// Codes: 0 resume, which returns to the summary page instead when one is open; 1 goes
         /// home; 2 swaps screens and restarts play.
         /// </summary>
-        public void updtion(int updationValue)
+        public void UpdateButtons(int buttonNumber)
         {
-            switch (updationValue)
+            switch (buttonNumber)
             {
                 case 0:
                     if (MainPage.isGameSummaryPage == true)

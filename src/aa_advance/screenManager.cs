@@ -41,7 +41,7 @@ namespace aa_advance
 
 		public static Microsoft.Xna.Framework.Graphics.Texture2D blank;
 
-		public static Microsoft.Xna.Framework.Graphics.Texture2D massageBox;
+		public static Microsoft.Xna.Framework.Graphics.Texture2D messageBox;
 
 		// To store mouse state i.e mouse is hold or tap or swipe or hover.
 		public static Microsoft.Xna.Framework.Input.MouseState mouseState;
