@@ -353,7 +353,7 @@ namespace aa_advance
                                     {
                                         case 0:
                                             AudioManager.PlaySound("click");
-                                            MainPage.Instance.UpdteButtons(5);
+                                            MainPage.Instance.UpdateButtons(5);
                                             break;
                                         case 1:
                                             AudioManager.PlaySound("click");
@@ -361,7 +361,7 @@ namespace aa_advance
                                             break;
                                         case 2:
                                             AudioManager.PlaySound("click");
-                                            MainPage.Instance.UpdteButtons(1);
+                                            MainPage.Instance.UpdateButtons(1);
                                             break;
                                         default:
                                             break;
@@ -389,7 +389,7 @@ namespace aa_advance
                                 {
                                     case 0:
                                         AudioManager.PlaySound("click");
-                                        MainPage.Instance.UpdteButtons(5);
+                                        MainPage.Instance.UpdateButtons(5);
                                         break;
                                     case 1:
                                         AudioManager.PlaySound("click");
@@ -397,7 +397,7 @@ namespace aa_advance
                                         break;
                                     case 2:
                                         AudioManager.PlaySound("click");
-                                        MainPage.Instance.UpdteButtons(1);
+                                        MainPage.Instance.UpdateButtons(1);
                                         break;
                                     default:
                                         break;

@@ -203,7 +203,7 @@ namespace aa_advance
                         {
                             case 0:
                                 AudioManager.PlaySound("click");
-                                UpdteButtons(0);
+                                UpdateButtons(0);
                                 break;
                             case 1:
                                 AudioManager.PlaySound("click");
@@ -224,15 +224,15 @@ namespace aa_advance
                         {
                             case 0:
                                 AudioManager.PlaySound("click");
-                                UpdteButtons(5);
+                                UpdateButtons(5);
                                 break;
                             case 1:
                                 AudioManager.PlaySound("click");
-                                UpdteButtons(6);
+                                UpdateButtons(6);
                                 break;
                             case 2:
                                 AudioManager.PlaySound("click");
-                                UpdteButtons(1);
+                                UpdateButtons(1);
                                 break;
                         }
                     }
@@ -294,7 +294,7 @@ namespace aa_advance
         /// Button numbers are shared codes: 0 mode select, 1 review, 2 share, 5 sound toggle, 6
         /// music toggle; 3 and 4 do nothing.
         /// </summary>
-        public void UpdteButtons(int buttonNumber)
+        public void UpdateButtons(int buttonNumber)
         {
             switch (buttonNumber)
             {
@@ -381,7 +381,7 @@ namespace aa_advance
         /// Loads saved progress into the static arrays; with no score row, defaults apply: modes 1
         /// to 5 start at level 1, challenge at 5, and every setting at 0.
         /// </summary>
-        public static void GetCScoreList()
+        public static void GetScoreList()
         {
             IList<tblScore> lScore = null;
             IList<tblMode> lMode = null;

@@ -99,7 +99,7 @@ namespace aa_advance
 			ScreenManager.GameVersion = 2;
 			Game_Name = "aa advance";
 			_activity =Activity1._instance;
-			MainPage.GetCScoreList ();
+			MainPage.GetScoreList ();
 			_bannerAd = new AdRequest (this, "");
 			_bannerAd.RequestAd ();
 

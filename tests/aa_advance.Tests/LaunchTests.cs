@@ -25,12 +25,12 @@ namespace aa_advance.Tests
             // A later start finds the file: nothing is seeded again, and saved values load.
             new DatabaseHelperClass().UpdateLevelPerMode(3, 7);
             Call(Activity1._instance, "CreateDatabase");
-            MainPage.GetCScoreList();
+            MainPage.GetScoreList();
             Assert.Single(Rows<tblScore>("select * from tblScore"));
             Assert.Equal(6, Rows<tblMode>("select * from tblMode").Count);
             Assert.Equal(7, MainPage.LevelNumber[2]);
             new DatabaseHelperClass().UpdateLevelPerMode(3, 1);
-            MainPage.GetCScoreList();
+            MainPage.GetScoreList();
         }
     }
 }

@@ -151,7 +151,7 @@ namespace aa_advance.Tests
 
             // A new start reads the saved values back.
             MainPage.settingArray[0] = MainPage.settingArray[1] = 0;
-            MainPage.GetCScoreList();
+            MainPage.GetScoreList();
             Assert.Equal(1, MainPage.settingArray[0]);
             Assert.Equal(1, MainPage.settingArray[1]);
 
@@ -263,14 +263,14 @@ namespace aa_advance.Tests
                 Activity1.DB_PATH = empty;
                 MainPage.LevelNumber[0] = 9;
                 MainPage.settingArray[0] = 1;
-                MainPage.GetCScoreList();
+                MainPage.GetScoreList();
                 Assert.Equal(new[] { 1, 1, 1, 1, 1, 5 }, MainPage.LevelNumber);
                 Assert.Equal(new[] { 0, 0, 0, 0 }, MainPage.settingArray[..4]);
 
                 var db = new DatabaseHelperClass();
                 db.Insert(new tblScore { Sound = "1", Music = "", Review = "1", Launch = "0" });
                 db.Insert(new tblMode(2, 12));
-                MainPage.GetCScoreList();
+                MainPage.GetScoreList();
                 Assert.Equal(12, MainPage.LevelNumber[1]);
                 Assert.Equal(new[] { 1, 0, 1, 0 }, MainPage.settingArray[..4]);
             }
