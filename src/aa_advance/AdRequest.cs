@@ -21,8 +21,8 @@ namespace aa_advance
         public static bool IsResponseCome;
         private bool UrlAvailable;
        
-        public string CLickURL { get { return clickURL; } }
-        public Texture2D Adimage { get { if (adImage != null) { return adImage; } return ScreenManager.blank; } }
+        public string ClickURL { get { return clickURL; } }
+        public Texture2D AdImage { get { if (adImage != null) { return adImage; } return ScreenManager.blank; } }
         bool getIp = false;
         ScreenManager screenManager;       
         static string IPadress = "";
@@ -143,14 +143,14 @@ namespace aa_advance
             {
                 string[] adurls = resultString.Split('~');
 
-                string[] adwwww = adurls[MainPage.ran.Next(0, adurls.Length)].Split('#');
-                clickURL = adwwww[1];
+                string[] adParts = adurls[MainPage.ran.Next(0, adurls.Length)].Split('#');
+                clickURL = adParts[1];
                 try
                 {
                     UrlAvailable = true;
-                    WebClient w = new WebClient();
-                    w.OpenReadCompleted += new OpenReadCompletedEventHandler(OnWebClientOpenReadCompleted);
-                    w.OpenReadAsync(new Uri(adwwww[0]));
+                    WebClient webClient = new WebClient();
+                    webClient.OpenReadCompleted += new OpenReadCompletedEventHandler(OnWebClientOpenReadCompleted);
+                    webClient.OpenReadAsync(new Uri(adParts[0]));
                 }
                 catch (Exception)
                 {

@@ -230,9 +230,9 @@ namespace aa_advance
 		{
 
 			// The ad banner only draws when the server ad has a click URL that is not empty.
-			if (isServerAddAvailable && (screenManager._bannerAd.CLickURL != null && screenManager._bannerAd.CLickURL != ""))
+			if (isServerAddAvailable && (screenManager._bannerAd.ClickURL != null && screenManager._bannerAd.ClickURL != ""))
 			{
-				spriteBatch.Draw(screenManager._bannerAd.Adimage, screenManager.adProviderRectangle, Color.White);
+				spriteBatch.Draw(screenManager._bannerAd.AdImage, screenManager.adProviderRectangle, Color.White);
 			}
 		}
 

@@ -464,9 +464,9 @@ namespace aa_advance
 				{
 					try
 					{
-						if (_bannerAd.CLickURL != null && _bannerAd.CLickURL != "")
+						if (_bannerAd.ClickURL != null && _bannerAd.ClickURL != "")
 						{
-							global::Android.Net.Uri uri = global::Android.Net.Uri.Parse(_bannerAd.CLickURL);
+							global::Android.Net.Uri uri = global::Android.Net.Uri.Parse(_bannerAd.ClickURL);
 							global::Android.Content.Intent intent = new global::Android.Content.Intent("android.intent.action.VIEW", uri);
 							var list = Activity1._instance.PackageManager.QueryIntentActivities(intent, 0);
 							if (list.Count > 0)
