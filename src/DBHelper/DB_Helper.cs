@@ -21,11 +21,11 @@ namespace DBHelper
 			{
 				// With no matching row the level counts as not cleared. If there are duplicate
 				// rows for a level and mode, only the first result is used.
-				tblStar existingconact = dbConn.Query<tblStar>("select * from tblStar where Level = ? AND Mode = ?", levelNumber, _mode).FirstOrDefault();
-				if (existingconact == null)
+				tblStar existingRow = dbConn.Query<tblStar>("select * from tblStar where Level = ? AND Mode = ?", levelNumber, _mode).FirstOrDefault();
+				if (existingRow == null)
 					return false;
 				else
-					return existingconact.isClear;
+					return existingRow.isClear;
 			}
 		}
 
@@ -44,11 +44,11 @@ namespace DBHelper
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{
 				// Nothing happens when no row exists for the mode, because this never inserts one.
-				tblMode existingconact = dbConn.Query<tblMode>("select * from tblMode where ModeNumber = ?", _mode).FirstOrDefault();
-				if (existingconact != null)
+				tblMode existingRow = dbConn.Query<tblMode>("select * from tblMode where ModeNumber = ?", _mode).FirstOrDefault();
+				if (existingRow != null)
 				{
-					existingconact.Level = levelNumber;
-					dbConn.RunInTransaction(() => { dbConn.Update(existingconact); });
+					existingRow.Level = levelNumber;
+					dbConn.RunInTransaction(() => { dbConn.Update(existingRow); });
 				}
 			}
 		}
@@ -57,22 +57,22 @@ namespace DBHelper
 		{
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{
-				tblScore existingconact = dbConn.Query<tblScore>("select * from tblScore where ID =" + 1).FirstOrDefault();
-				if (existingconact != null)
+				tblScore existingRow = dbConn.Query<tblScore>("select * from tblScore where ID =" + 1).FirstOrDefault();
+				if (existingRow != null)
 				{
 					// Field codes: 0 Sound, 1 Music, 3 Review, 4 Launch. Any other code still
 					// writes the row back unchanged.
 					switch(infoToUpdate)
 					{
-					case 0:existingconact.Sound = updatedValue;break;
-					case 1:existingconact.Music = updatedValue;break;
-					case 3:existingconact.Review = updatedValue;break;
-					case 4:existingconact.Launch = updatedValue;break;
+					case 0:existingRow.Sound = updatedValue;break;
+					case 1:existingRow.Music = updatedValue;break;
+					case 3:existingRow.Review = updatedValue;break;
+					case 4:existingRow.Launch = updatedValue;break;
 					default:
 						break;
 					}
 			
-					dbConn.RunInTransaction(() => { dbConn.Update(existingconact); });
+					dbConn.RunInTransaction(() => { dbConn.Update(existingRow); });
 				}
 			}
 		}
@@ -81,9 +81,9 @@ namespace DBHelper
 		{
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{
-				List<tblStar> contactList = dbConn.Table<tblStar>().ToList();
-				ObservableCollection<tblStar> studList = new ObservableCollection<tblStar>(contactList);
-				return studList;
+				List<tblStar> starList = dbConn.Table<tblStar>().ToList();
+				ObservableCollection<tblStar> collection = new ObservableCollection<tblStar>(starList);
+				return collection;
 			}
 		}
 
@@ -93,8 +93,8 @@ namespace DBHelper
 			{
 				List<tblMode> modeList = dbConn.Table<tblMode>().ToList();
 
-				ObservableCollection<tblMode> studList = new ObservableCollection<tblMode>(modeList);
-				return studList;
+				ObservableCollection<tblMode> collection = new ObservableCollection<tblMode>(modeList);
+				return collection;
 			}
 		}
 
@@ -103,9 +103,9 @@ namespace DBHelper
 		{
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{
-				List<tblScore> contactList = dbConn.Table<tblScore>().ToList();
-				ObservableCollection<tblScore> studList = new ObservableCollection<tblScore>(contactList);
-				return studList;
+				List<tblScore> scoreList = dbConn.Table<tblScore>().ToList();
+				ObservableCollection<tblScore> collection = new ObservableCollection<tblScore>(scoreList);
+				return collection;
 			}
 		}
 
@@ -114,11 +114,11 @@ namespace DBHelper
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{
 				// Matches on level alone across all modes, and only the first match is written.
-				tblStar existingconact = dbConn.Query<tblStar>("select * from tblStar where Level = ?", levelNumber).FirstOrDefault();
-				if (existingconact != null)
+				tblStar existingRow = dbConn.Query<tblStar>("select * from tblStar where Level = ?", levelNumber).FirstOrDefault();
+				if (existingRow != null)
 				{
-					existingconact.isClear = System.Convert.ToInt32(Star) != 0;
-					dbConn.RunInTransaction(() => { dbConn.Update(existingconact); });
+					existingRow.isClear = System.Convert.ToInt32(Star) != 0;
+					dbConn.RunInTransaction(() => { dbConn.Update(existingRow); });
 				}
 			}
 		}
@@ -126,22 +126,22 @@ namespace DBHelper
 		/// <summary>
 		/// Inserting the same level and mode twice stores two rows.
 		/// </summary>
-		public void Insert(tblStar newcontact)
+		public void Insert(tblStar newStar)
 		{
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{
 				dbConn.RunInTransaction(() => {
-					dbConn.Insert(newcontact);
+					dbConn.Insert(newStar);
 				});
 			}
 		}
 
-		public void Insert(tblMode newcontact)
+		public void Insert(tblMode newMode)
 		{
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{
 				dbConn.RunInTransaction(() => {
-					dbConn.Insert(newcontact);
+					dbConn.Insert(newMode);
 				});
 			}
 		}
@@ -159,20 +159,20 @@ namespace DBHelper
 			}
 		}
 
-		public void DeleteContact(int Id)
+		public void DeleteStar(int Id)
 		{
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{
 				// Id here is the primary key, not the level number.
-				tblStar existingconact = dbConn.Query<tblStar>("select * from tblStar where Id = ?", Id).FirstOrDefault();
-				if (existingconact != null)
+				tblStar existingRow = dbConn.Query<tblStar>("select * from tblStar where Id = ?", Id).FirstOrDefault();
+				if (existingRow != null)
 				{
-					dbConn.RunInTransaction(() => { dbConn.Delete(existingconact); });
+					dbConn.RunInTransaction(() => { dbConn.Delete(existingRow); });
 				}
 			}
 		}
 
-		public void DeleteAllContact()
+		public void DeleteAllStars()
 		{
 			using (SQLiteConnection dbConn = new SQLiteConnection(aa_advance.Activity1.DB_PATH))
 			{

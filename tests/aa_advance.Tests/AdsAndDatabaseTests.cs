@@ -116,12 +116,12 @@ namespace aa_advance.Tests
                 db.UpdateLevelInfo(3, "1");
                 Assert.True(db.ReadLevelInfo(2, 3));
 
-                // DeleteContact takes the primary key, not the level.
-                db.DeleteContact(1);
+                // DeleteStar takes the primary key, not the level.
+                db.DeleteStar(1);
                 Assert.False(db.ReadLevelInfo(2, 3));
                 Assert.True(db.ReadLevelInfo(2, 4));
 
-                db.DeleteAllContact();
+                db.DeleteAllStars();
                 Assert.Empty(db.ReadLevelInformation());
                 db.Insert(new tblStar(5, true, 6));
                 Assert.Equal(1, db.ReadLevelInformation()[0].Id);
