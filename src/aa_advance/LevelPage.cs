@@ -76,11 +76,11 @@ namespace aa_advance
         /// Counts buttons tested for one tap so the pending tap is dropped once all 15 have been
         /// checked.
         /// </summary>
-        int lengthOfInt = 0, temp, storer, counter;
+        int lengthOfInt = 0, buttonLevel, storer, counter;
 
         Texture2D _tick;
 
-        string str1;
+        string levelText;
 
         private LevelPage() { }
 
@@ -149,8 +149,8 @@ namespace aa_advance
                 clearList[i] = false;
             }
             levelList = null;
-            DatabaseHelperClass tempObj = new DatabaseHelperClass();
-            levelList = tempObj.ReadLevelInformation();
+            DatabaseHelperClass objDBClass = new DatabaseHelperClass();
+            levelList = objDBClass.ReadLevelInformation();
 
             if (MainPage.isChallenge_Mode == true)
             {
@@ -249,9 +249,9 @@ namespace aa_advance
                     levelButtonPosition.X = xGap + (button_height + xGapBetweenButtons) * j;//NumberOfColoumn
                     levelButtonPosition.Y = ygap + (button_width + yGapBetweenButtons) * i;//NumberOfRow
 
-                    temp = initialNumber_of_page + (NumberOfColoumn * i + j + 1);
-                    str1 = Convert.ToString(temp);
-                    lengthOfInt = str1.Length;
+                    buttonLevel = initialNumber_of_page + (NumberOfColoumn * i + j + 1);
+                    levelText = Convert.ToString(buttonLevel);
+                    lengthOfInt = levelText.Length;
 
                     // Level 1 is always unlocked even when no progress has been stored yet.
                     if (actualLevel == 0)
@@ -259,14 +259,14 @@ namespace aa_advance
                         actualLevel = 1;
                     }
 
-                    if (actualLevel >= temp)
+                    if (actualLevel >= buttonLevel)
                     {
                         spriteBatch.Draw(unlockImage, Rectangle(Convert.ToInt32(levelButtonPosition.X), Convert.ToInt32(levelButtonPosition.Y), button_width, button_height), Color.White);
                         // Challenge numbers are drawn at 0.75 scale, and centred using the scaled
                         // measured size, so four-digit levels fit on the 80-pixel button.
-                        spriteBatch.DrawString(ArialFont, temp.ToString(), Vector2(levelButtonPosition.X + (button_width - 0.75f * ArialFont.MeasureString(temp.ToString()).X) / 2f, levelButtonPosition.Y + (button_height - 0.75f * ArialFont.MeasureString(temp.ToString()).Y) / 2f), Color.Black, 0, Vector2(0f, 0f), 0.75f, SpriteEffects.None, 0f);
+                        spriteBatch.DrawString(ArialFont, buttonLevel.ToString(), Vector2(levelButtonPosition.X + (button_width - 0.75f * ArialFont.MeasureString(buttonLevel.ToString()).X) / 2f, levelButtonPosition.Y + (button_height - 0.75f * ArialFont.MeasureString(buttonLevel.ToString()).Y) / 2f), Color.Black, 0, Vector2(0f, 0f), 0.75f, SpriteEffects.None, 0f);
 
-                        if (clearList[temp - 1] == true)
+                        if (clearList[buttonLevel - 1] == true)
                         {
                             // The tick is drawn 50 pixels in from the button corner, so it sits in
                             // the bottom-right part of the button.
@@ -318,21 +318,21 @@ namespace aa_advance
                     levelButtonPosition.X = xGap + (button_height + xGapBetweenButtons) * j;//NumberOfColoumn
                     levelButtonPosition.Y = ygap + (button_width + yGapBetweenButtons) * i;//NumberOfRow
 
-                    temp = initialNumber_of_page + (NumberOfColoumn * i + j + 1);
-                    str1 = Convert.ToString(temp);
-                    lengthOfInt = str1.Length;
+                    buttonLevel = initialNumber_of_page + (NumberOfColoumn * i + j + 1);
+                    levelText = Convert.ToString(buttonLevel);
+                    lengthOfInt = levelText.Length;
 
                     if (actualLevel == 0)
                     {
                         actualLevel = 1;
                     }
 
-                    if (actualLevel >= temp)
+                    if (actualLevel >= buttonLevel)
                     {
                         spriteBatch.Draw(unlockImage, Rectangle(Convert.ToInt32(levelButtonPosition.X), Convert.ToInt32(levelButtonPosition.Y), button_width, button_height), Color.White);
-                        spriteBatch.DrawString(ArialFont, temp.ToString(), Vector2(levelButtonPosition.X + (button_width - 1f * ArialFont.MeasureString(temp.ToString()).X) / 2f, levelButtonPosition.Y + (button_height - 1f * ArialFont.MeasureString(temp.ToString()).Y) / 2f), Color.Black, 0, Vector2(0f, 0f), 1f, SpriteEffects.None, 0f);
+                        spriteBatch.DrawString(ArialFont, buttonLevel.ToString(), Vector2(levelButtonPosition.X + (button_width - 1f * ArialFont.MeasureString(buttonLevel.ToString()).X) / 2f, levelButtonPosition.Y + (button_height - 1f * ArialFont.MeasureString(buttonLevel.ToString()).Y) / 2f), Color.Black, 0, Vector2(0f, 0f), 1f, SpriteEffects.None, 0f);
 
-                        if (clearList[temp - 1] == true)
+                        if (clearList[buttonLevel - 1] == true)
                         {
                             spriteBatch.Draw(_tick, Vector2(levelButtonPosition.X + 50, levelButtonPosition.Y + 50), Color.White);
                         }
@@ -402,7 +402,7 @@ namespace aa_advance
 
         public void checkTapping()
         {
-            int tempVariable;
+            int tappedLevel;
             if (isTap)
             {
                 // A quick test against the whole grid first: a tap outside it goes on to the page
@@ -419,16 +419,16 @@ namespace aa_advance
                             counter++;
                             if (screenManager.checkPoints(Rectangle(Convert.ToInt32(levelButtonPosition.X), Convert.ToInt32(levelButtonPosition.Y), button_width, button_height), tappingPosition))
                             {
-                                tempVariable = initialNumber_of_page + (NumberOfColoumn * i + j + 1);
+                                tappedLevel = initialNumber_of_page + (NumberOfColoumn * i + j + 1);
 
                                 // A tap on a locked level does nothing, but the tap is still used
                                 // up.
-                                if (actualLevel >= tempVariable)
+                                if (actualLevel >= tappedLevel)
                                 {
                                     if (MainPage.isChallenge_Mode)
                                     {
                                         AudioManager.PlaySound("click");
-                                        ChallengeGamePlay.levelNumber = tempVariable;
+                                        ChallengeGamePlay.levelNumber = tappedLevel;
                                         this.screenManager.setCurrentScreen(ChallengeGamePlay.Instance);
 
                                         // Background music starts here only when isSplash is
@@ -441,10 +441,10 @@ namespace aa_advance
                                     else
                                     {
                                         AudioManager.PlaySound("click");
-                                        GamePlay.levelNumber = tempVariable;
+                                        GamePlay.levelNumber = tappedLevel;
                                         // Recorded for use by other screens
                                         // (GameSummary.numericValue); only classic mode sets it.
-                                        GameSummary.numericValue[1] = tempVariable;
+                                        GameSummary.numericValue[1] = tappedLevel;
                                         this.screenManager.setCurrentScreen(GamePlay.Instance);
 
                                         if (SplashScreen.isSplash == false)
