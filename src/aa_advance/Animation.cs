@@ -15,7 +15,7 @@ namespace aa_advance
         public int endIndex;
         int maxDelay;
 
-        int marBleType;
+        int marbleType;
         
         public Animation(int x, int y, int startIndex, int endIndex, int MaxDelay = 5)
         {

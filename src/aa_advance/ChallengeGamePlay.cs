@@ -2347,17 +2347,17 @@ namespace aa_advance
         /// The axis lengths are truncated before squaring and the result is floored, so a distance
         /// of (3.9, 4.9) gives 5.
         /// </summary>
-        private int getRubberLength(Vector2 BodyPoint, Vector2 GurelPoint)
+        private int getRubberLength(Vector2 BodyPoint, Vector2 CentrePoint)
         {
-            int RubberBandLineYAxisLength = Math.Abs((int)(BodyPoint.Y - GurelPoint.Y));
-            int RubberBandLineXAxisLength = Math.Abs((int)(BodyPoint.X - GurelPoint.X));
+            int RubberBandLineYAxisLength = Math.Abs((int)(BodyPoint.Y - CentrePoint.Y));
+            int RubberBandLineXAxisLength = Math.Abs((int)(BodyPoint.X - CentrePoint.X));
             return (int)Math.Sqrt((RubberBandLineYAxisLength * RubberBandLineYAxisLength) + (RubberBandLineXAxisLength * RubberBandLineXAxisLength));
         }
 
-        private float getRubberAngle(Vector2 BodyPoint, Vector2 GurelPoint)
+        private float getRubberAngle(Vector2 BodyPoint, Vector2 CentrePoint)
         {
-            double RubberBandLineYAxisLength = GurelPoint.Y - BodyPoint.Y;
-            double RubberBandLineXAxisLength = GurelPoint.X - BodyPoint.X;
+            double RubberBandLineYAxisLength = CentrePoint.Y - BodyPoint.Y;
+            double RubberBandLineXAxisLength = CentrePoint.X - BodyPoint.X;
             return (float)Math.Atan2(RubberBandLineYAxisLength, RubberBandLineXAxisLength);
         }
         

@@ -58,7 +58,7 @@ namespace aa_advance
 
                 if (setRotationSpeed != -100)
                 {
-                    switch (GameTyp)
+                    switch (gameType)
                     {
                         // In game type 8, wheel 0 turns the opposite way to the others.
                         case 8:

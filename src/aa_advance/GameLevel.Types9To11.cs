@@ -1135,7 +1135,7 @@ namespace aa_advance
 			// table. So in mode 9 every four-argument call produces random gaps, even when the
 			// caller passed PinEmpty, Pin0107 or another fixed table. Other modes use the passed
 			// table as it is.
-			if (GameLevel.GameTyp == 9)
+			if (GameLevel.gameType == 9)
 			{
 				// The new table is 2 rows by 3 columns, so its Length is 6 and the empty-table
 				// fallback below is never taken in mode 9. The table is built fresh on every call,

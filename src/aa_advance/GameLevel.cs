@@ -2,8 +2,8 @@ namespace aa_advance
 {
     internal partial class GameLevel
     {
-        private static GameLevel Gamelevel;
-        private static int GameTyp;
+        private static GameLevel gameLevel;
+        private static int gameType;
         private int AddPin;
         private Col StructCol;
 
@@ -14,11 +14,11 @@ namespace aa_advance
         {
             get
             {
-                if (Gamelevel == null)
+                if (gameLevel == null)
                 {
-                    Gamelevel = new GameLevel();
+                    gameLevel = new GameLevel();
                 }
-                return Gamelevel;
+                return gameLevel;
             }
         }
 
@@ -39,13 +39,13 @@ namespace aa_advance
             // remainder picks the variant within it. For example, 1042 gives type 1 and variant
             // 42, and 11007 gives type 11 and variant 7. levelNumber is 1-based, so 0 or a value
             // past the end of ArrayLevel throws instead of loading a level.
-            GameTyp = ArrayLevel[levelNumber - 1] / 1000;
+            gameType = ArrayLevel[levelNumber - 1] / 1000;
             // Launch type 1 is the default. Only variants that need another launch mode overwrite
             // it inside the per-type methods, so this assignment must stay before the switch.
             ChallengeGamePlay._LaunchType = 1;
             // Each case sets its game-type marker before loading the layout. The per-type method
             // may depend on setGameType already holding the value for the current type.
-            switch (GameTyp)
+            switch (gameType)
             {
                 case 1:
                     setGameType = 1010101;

@@ -20,9 +20,9 @@ namespace aa_advance
 		float TextScaling = 1f;
 		List<string> WordsString = new List<String>();
 		int buttonNumber = -1;
-		bool isMicrosoftAd = false;
+		bool isTopAd = false;
 		bool isServerAdd = false;
-		bool isGoogleAd = false;
+		bool isBottomAd = false;
 		bool isMousePressed = false;
 		static SpriteFont font;
 		static Rectangle rect = new Rectangle(0, 0, 0, 0);
@@ -133,11 +133,11 @@ namespace aa_advance
 		{
 			get
 			{
-				return isMicrosoftAd;
+				return isTopAd;
 			}
 			protected set
 			{
-				isMicrosoftAd = value;
+				isTopAd = value;
 
 			}
 		}
@@ -146,11 +146,11 @@ namespace aa_advance
 		{
 			get
 			{
-				return isGoogleAd;
+				return isBottomAd;
 			}
 			protected set
 			{
-				isGoogleAd = value;
+				isBottomAd = value;
 			}
 		}
 
