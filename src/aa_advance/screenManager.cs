@@ -544,16 +544,16 @@ namespace aa_advance
 			currentCulture =System.Convert.ToString( System.Globalization.CultureInfo.CurrentUICulture);
 			// Only the two-letter language code is kept, such as "fr" from "fr-FR".
 			currentCulture = currentCulture.Substring(0, 2);
-			foreach (var bk in languageManagerDocument.Descendants("Culture"))
+			foreach (var culture in languageManagerDocument.Descendants("Culture"))
 			{
 				if (languageDocument == null)
 				{
 					break;
 				}
 			}
-			foreach (var str in languageManagerDocument.Descendants("GamePage"))
+			foreach (var gamePage in languageManagerDocument.Descendants("GamePage"))
 			{
-				Game_Name = str.Attribute("AppName").Value;
+				Game_Name = gamePage.Attribute("AppName").Value;
 			}
 		}
 
@@ -568,24 +568,24 @@ namespace aa_advance
 
 			if (ScreenManager.languageManagerDocument == null)
 			{
-				using (var workingDirectory = Microsoft.Xna.Framework.TitleContainer.OpenStream(@"Content\multilingual\__launguageManager\laungageManager.xml"))
+				using (var stream = Microsoft.Xna.Framework.TitleContainer.OpenStream(@"Content\multilingual\__launguageManager\laungageManager.xml"))
 				{
-					ScreenManager.languageManagerDocument = XDocument.Load(workingDirectory);
+					ScreenManager.languageManagerDocument = XDocument.Load(stream);
 				}
 			}
 
 			// The default check sits inside the loop, so after the first Culture element a
 			// document is always set and the loop ends.
-			foreach (var bk in ScreenManager.languageManagerDocument.Descendants("Culture"))
+			foreach (var culture in ScreenManager.languageManagerDocument.Descendants("Culture"))
 			{
 				// is used to launch other language other than default.
-				foreach (var nk in bk.Attributes())
+				foreach (var attribute in culture.Attributes())
 				{
-					if((System.Convert.ToString(nk.Name) == currentCulture) ) {
+					if((System.Convert.ToString(attribute.Name) == currentCulture) ) {
 						currentCulture = currentCulture + "-" + currentCulture.ToUpper();
-						using (var workingDirectory = Microsoft.Xna.Framework.TitleContainer.OpenStream(@"Content\multilingual\" + System.IO.Path.Combine(currentCulture, currentCulture) + ".xml"))
+						using (var stream = Microsoft.Xna.Framework.TitleContainer.OpenStream(@"Content\multilingual\" + System.IO.Path.Combine(currentCulture, currentCulture) + ".xml"))
 						{
-							ScreenManager.languageDocument = XDocument.Load(workingDirectory);
+							ScreenManager.languageDocument = XDocument.Load(stream);
 							ScreenManager.language = Language.NonEnglish;
 							break;
 						}
@@ -594,18 +594,18 @@ namespace aa_advance
 				// is used to load default language.
 				if(ScreenManager.languageDocument == null)
 				{
-					using (var workingDirectory = Microsoft.Xna.Framework.TitleContainer.OpenStream(@"Content\multilingual\_default\default.xml"))
+					using (var stream = Microsoft.Xna.Framework.TitleContainer.OpenStream(@"Content\multilingual\_default\default.xml"))
 					{
-						ScreenManager.languageDocument = XDocument.Load(workingDirectory);
+						ScreenManager.languageDocument = XDocument.Load(stream);
 						ScreenManager.language = Language.English;
 						break;
 					}
 				}
 				
 			}
-			foreach (var str in ScreenManager.languageManagerDocument.Descendants("GamePage"))
+			foreach (var gamePage in ScreenManager.languageManagerDocument.Descendants("GamePage"))
 			{
-				Game_Name = str.Attribute("AppName").Value;
+				Game_Name = gamePage.Attribute("AppName").Value;
 			}
 		}
 
@@ -619,25 +619,25 @@ namespace aa_advance
 		{
 			// Texts holds comma-separated keys that are replaced in place by the matching
 			// attribute values of vimapTag; a missing key throws.
-			foreach (var bk in languageManagerDocument.Descendants(updateableGameScreen.GetType().Name))
+			foreach (var screenElement in languageManagerDocument.Descendants(updateableGameScreen.GetType().Name))
 			{
 				updateableGameScreen.wordsList.Clear();
 
 				//sets to list word Stored in laungageManager.xml
 				updateableGameScreen.wordsList = 
-					bk.Attribute("Texts").Value.Split(new string[] { ","}, 
+					screenElement.Attribute("Texts").Value.Split(new string[] { ","}, 
 					StringSplitOptions.RemoveEmptyEntries)
 						.ToList<string>();
 				// Resets List capacity to save memory.
 				updateableGameScreen.wordsList.Capacity = updateableGameScreen.wordsList.Count;
 
 				//sets words from list matching words of current screen based on tag used in laungageManager.xml 
-				foreach (var nk in languageDocument.Descendants("vimapTag"))
+				foreach (var tag in languageDocument.Descendants("vimapTag"))
 				{
 					for (int i = 0; i < updateableGameScreen.wordsList.Count; i++)
 					{
 						updateableGameScreen.wordsList[i] =
-							nk.Attribute(updateableGameScreen.wordsList[i]).Value;
+							tag.Attribute(updateableGameScreen.wordsList[i]).Value;
 
 						// The literal "AppName" in a translated string is replaced by the game
 						// name.
@@ -656,25 +656,25 @@ namespace aa_advance
 		/// </summary>
 		public void readXml(string ClassName ,ref List<string> wordsList)
 		{
-			foreach (var bk in languageManagerDocument.Descendants(ClassName))
+			foreach (var screenElement in languageManagerDocument.Descendants(ClassName))
 			{
 				wordsList.Clear();
 
 				//sets to list word Stored in laungageManager.xml
 				wordsList =
-					bk.Attribute("Texts").Value.Split(new string[] { "," },
+					screenElement.Attribute("Texts").Value.Split(new string[] { "," },
 					StringSplitOptions.RemoveEmptyEntries)
 						.ToList<string>();
 				// Resets List capacity to save memory.
 				wordsList.Capacity = wordsList.Count;
 
 				//sets words from list matching words of current screen based on tag used in laungageManager.xml 
-				foreach (var nk in languageDocument.Descendants("vimapTag"))
+				foreach (var tag in languageDocument.Descendants("vimapTag"))
 				{
 					for (int i = 0; i < wordsList.Count; i++)
 					{
 						wordsList[i] =
-							nk.Attribute(wordsList[i]).Value;
+							tag.Attribute(wordsList[i]).Value;
 
 						if(wordsList[i].Contains("AppName"))
 						{
