@@ -62,12 +62,12 @@ namespace aa_advance
                 _instance = this;
             }
             // The database file and its default rows are created before the game object is built
-            // and before g.Run() starts it.
+            // and before game.Run() starts it.
             CreateDatabase();
-            var g = new Start();
+            var game = new Start();
             // The game's own view becomes the content view first, because AddContentView in
             // CreateAd layers the ad layouts on top of it.
-            SetContentView(g.Services.GetService(typeof(Android.Views.View)) as Android.Views.View);
+            SetContentView(game.Services.GetService(typeof(Android.Views.View)) as Android.Views.View);
             
             CreateAd();
 
@@ -86,7 +86,7 @@ namespace aa_advance
             // free_coins is static, so a value left over from an earlier activity instance is
             // cleared here.
             free_coins = false;
-            g.Run();
+            game.Run();
         }
 
         /// <summary>
@@ -113,9 +113,9 @@ namespace aa_advance
 
             //Add the AdView to the layout and call AddContentView to place it over the screen
             layoutBottom.AddView(ad);
-            var view = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
+            var layoutParams = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
-            AddContentView(layoutBottom, view);
+            AddContentView(layoutBottom, layoutParams);
             layoutBottom.Visibility = ViewStates.Visible;
 
             //Create the AdView 
@@ -136,9 +136,9 @@ namespace aa_advance
 
             //Add the AdView to the layout and call AddContentView to place it over the screen
             layoutTop.AddView(adTop);
-            var viewTop = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
+            var layoutParamsTop = new LinearLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.MatchParent);
 
-            AddContentView(layoutTop, viewTop);
+            AddContentView(layoutTop, layoutParamsTop);
             layoutTop.Visibility = ViewStates.Visible;
 
             // Initialize the interstitial ad           

@@ -143,7 +143,7 @@ namespace aa_advance
             {
                 string[] adurls = resultString.Split('~');
 
-                string[] adParts = adurls[MainPage.ran.Next(0, adurls.Length)].Split('#');
+                string[] adParts = adurls[MainPage.random.Next(0, adurls.Length)].Split('#');
                 clickURL = adParts[1];
                 try
                 {

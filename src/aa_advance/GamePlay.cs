@@ -338,11 +338,11 @@ namespace aa_advance
             else if (ModeNumber == 5)
             {
                 //For Mode 5 Wheel Speed assign.
-                MaxDelay = MainPage.ran.Next(60, 110);
+                MaxDelay = MainPage.random.Next(60, 110);
                 // Random.Next excludes its upper bound, so the slow speed is 1 or 2 and the fast
                 // speed is always 3.
-                speedMode[0] = MainPage.ran.Next(1, 3);
-                speedMode[1] = MainPage.ran.Next(3, 4);
+                speedMode[0] = MainPage.random.Next(1, 3);
+                speedMode[1] = MainPage.random.Next(3, 4);
                 wheelSpeed = speedMode[0];
 
             }

@@ -25,7 +25,7 @@ namespace aa_advance
 
         private const string ConnectionString = "isostore:/MyDB.sdf";
 
-        public static Random ran = new Random();
+        public static Random random = new Random();
 
         /// <summary>
         /// Saved settings by slot: 0 picks the sound icon, 1 the music icon, 2 and 3 are loaded
