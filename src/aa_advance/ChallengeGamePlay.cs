@@ -239,7 +239,7 @@ namespace aa_advance
             _tween.Location = new Vector2(0, 0);
             _tween.Equation = TweenEngine.TweenEquations.easeOutElastic;
 
-            MyReInitialize();
+            RebuildLevel();
 
             base.Initialize();
         }
@@ -254,7 +254,7 @@ namespace aa_advance
             WheelColor = 0.0f;
             OuterRadi9 = 0;
             wait = 0; TypesOfWheel.Clear();
-            MyReInitialize();
+            RebuildLevel();
             for (int i = 0; i < ListCenterBoard.Count; i++)
             {
                 if (!TypesOfWheel.Contains(ListCenterBoard[i]._GameType))
@@ -306,7 +306,7 @@ namespace aa_advance
         /// levelNumber. Those tables are cleared first so that nothing from the previous level
         /// stays. Index 0 is read at the end, so every level needs at least one wheel.
         /// </summary>
-        private void MyReInitialize()
+        private void RebuildLevel()
         {
             _Port = false;
             ArrayCenterBoard = new int[0, 0];
@@ -317,7 +317,7 @@ namespace aa_advance
             GameLevel.Instance.Level(levelNumber);
             IsLevelFail = false;
             ListCenterBoard.Clear();
-            LoadGame1();
+            LoadGame();
             if (_Port)
             {
                 InitializePort();
@@ -363,7 +363,7 @@ namespace aa_advance
         /// ring of pins at the outer radius. Otherwise pins are taken from rows whose first column
         /// equals the wheel's index.
         /// </summary>
-        private void LoadGame1()
+        private void LoadGame()
         {
             ListAddPin.Clear();
             count8 = 0;
@@ -2121,21 +2121,21 @@ namespace aa_advance
                 if (levelNumber > 1)
                 {
                     levelNumber--;
-                    MyReInitialize();
+                    RebuildLevel();
                 }
             }
             else
             {
                 if (Rectangle(165, 740, 150, 60).Intersects(VectorToRectangle(Tapped, 2)))
                 {
-                    MyReInitialize();
+                    RebuildLevel();
                 }
                 else
                 {
                     if (Rectangle(325, 740, 150, 60).Intersects(VectorToRectangle(Tapped, 2)))
                     {
                         levelNumber++;
-                        MyReInitialize();
+                        RebuildLevel();
                     }
                 }
             }

@@ -24,7 +24,7 @@ namespace aa_advance.Tests
                 for (int level = 1; level <= 1065; level++)
                 {
                     ChallengeGamePlay.levelNumber = level;
-                    Call(ChallengeGamePlay.Instance, "MyReInitialize");
+                    Call(ChallengeGamePlay.Instance, "RebuildLevel");
                     int type = codes[level - 1] / 1000;
                     var wheels = Wheels.Cast<object>().ToList();
                     var shots = wheels.Select(w => Of<IList>(w, "ListDetails").Cast<object>().Sum(d => Of<int>(d, "NoPin"))).ToList();
